@@ -1162,6 +1162,8 @@ namespace LANLABEX
                                         // anything outside 1..8 becomes 1.
                                         if (Curr_Sensor < 1 || Curr_Sensor > 8) Curr_Sensor = 1;
                                         Available_Sensor = RecBufData[1];
+                                        // Filling the list from here must not send the selection back.
+                                        FL_DontSend_Temp = true;
                                         comboBoxTempS.Items.Clear();
                                         for (int i1 = 0; i1 < 8; i1++)
                                         {
@@ -1182,6 +1184,7 @@ namespace LANLABEX
                                         {
                                             FL_TempSensor_CH = false;
                                         }
+                                        FL_DontSend_Temp = false;
                                         break;
 
                                     case 0x8B:                  //Versions
