@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using LANLABEX;
 using Xunit;
 
 namespace GasEcu.Tests
@@ -203,6 +204,269 @@ namespace GasEcu.Tests
                 unit.Call("buttonArrOBD_Click", buttons[0], EventArgs.Empty);
                 Assert.Equal(new byte[] { 0x60, 3, 4, 1, 0 }, unit.Frames(0x60, 4).Single());
                 Assert.Equal(System.Drawing.Color.Red, buttons[0].BackColor);
+            }
+        }
+
+        [Fact]
+        public void LiveDataFillsTheGauges()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Reply(0x8B, 0x52, 0x70, 4);
+                unit.Reply(0x9C, 127);
+                unit.Reply(0x84, Unit.Live(status: 7, gas: 100));
+                Assert.Equal("2501", unit.Get<Label>("labelRPM").Text);
+                Assert.Equal("5.01", unit.Get<Label>("labelBenzinInjTime").Text);
+                Assert.Equal("5.12", unit.Get<Label>("labelLPGInjTime").Text);
+                Assert.Equal("1.96V", unit.Get<Label>("labelLambdaV").Text);
+                Assert.Equal("65°C", unit.Get<Label>("labelTempIzp").Text);
+                Assert.Equal("2.17", unit.Get<Label>("labelPB1").Text);
+                Assert.Equal("1.17", unit.Get<Label>("labelPB3").Text);
+                Assert.Equal(unit.Form.Languages[0, 10], unit.Get<Label>("labelCurrFuel").Text);
+                Assert.Equal(unit.Form.Languages[0, 55], unit.Get<Label>("label_LowPr").Text);
+                Assert.Equal("2.51V", unit.Get<Label>("labelCurrentLevelShow").Text);
+                Assert.Equal("12.5V", unit.Get<Label>("labelBatteryVoltage").Text);
+                Assert.Equal("40°C", unit.Get<Label>("labelTempECU").Text);
+                Assert.Equal(new[] { "5.1", "5.1", "5.1", "5.1", "N/A", "N/A", "N/A", "N/A" }, unit.Get<Label[]>("labelArrPT").Select(l => l.Text));
+                Assert.Equal(System.Drawing.Color.DodgerBlue, unit.Get<Label[]>("labelArr")[5].BackColor);
+                Assert.Equal(1, unit.Get<int>("LXn"));
+
+                // Relative pressure and the 1V lambda scale.
+                unit.Call("buttonPressType_Click");
+                unit.Call("buttonLambdaV_Click");
+                byte[] live = Unit.Live(petrol: 20, period: 4688);
+                live[10] = 120;
+                unit.Reply(0x84, live);
+                Assert.Equal("1.41", unit.Get<Label>("labelPB1").Text);
+                Assert.Equal("1V", unit.Get<Button>("buttonLambdaV").Text);
+                Assert.Equal(178, unit.Get<int>("LYn"));
+                Assert.Equal(unit.Form.Languages[0, 11], unit.Get<Label>("labelCurrFuel").Text);
+
+                // The ball moves to the range row and the 500 rpm column.
+                unit.Call("timer2_Tick");
+                DataGridView grid = unit.Get<DataGridView>("dataGridView1");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+                Assert.Equal(cell.X + (cell.Width - 12) / 2, unit.Get<int>("MBX"));
+                Assert.Equal(cell.Y + (cell.Height - 12) / 2, unit.Get<int>("MBY"));
+            }
+        }
+
+        [Fact]
+        public void InjectorsValveAndFiringSequence()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Get<TabControl>("tabControl1").SelectedIndex = 3;
+                byte[] live = Unit.Live();
+                live[13] = 0x0F;
+                live[14] = 0;
+                foreach (byte sample in new byte[] { 1, 4, 8, 2, 1 })
+                {
+                    live[16] = sample;
+                    unit.Reply(0x84, live);
+                }
+                Assert.Equal("1 ,3 ,4 ,2 ,", unit.Get<Label>("labelSequence").Text);
+                Assert.Equal(System.Drawing.Color.Red, unit.Get<Label[,]>("labelArrD")[2, 1].BackColor);
+                Button[] injectors = unit.Get<Button[]>("buttonArrInj2");
+                Assert.Equal(System.Drawing.Color.Green, injectors[3].BackColor);
+                Assert.Equal(System.Drawing.Color.Red, injectors[4].BackColor);
+                unit.Frames();
+
+                unit.Call("buttonArrInj2_Click", injectors[1], EventArgs.Empty);
+                Assert.Equal(new byte[] { 0x0F, 2, 0x0D, 0 }, unit.Frames().Single());
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.NumPad8));
+                Assert.Equal(new byte[] { 0x0F, 2, 0x8F, 0 }, unit.Frames().Single());
+                unit.Call("buttonValveLPG_Click");
+                Assert.Equal(new byte[] { 0x0F, 2, 0x0F, 1 }, unit.Frames().Single());
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.D0));
+                Assert.Equal(new byte[] { 0x0F, 2, 0x0F, 1 }, unit.Frames().Single());
+            }
+        }
+
+        [Fact]
+        public void FuelSwitchButtonsAndKeys()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Call("buttonLPG_Click");
+                unit.Call("buttonForceLPG_Click");
+                unit.Call("buttonBENZIN_Click");
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.G));
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.P));
+                Assert.Equal(new byte[] { 1, 2, 0, 2, 0 }, unit.Frames().Select(f => f[2]));
+
+                // Keys send nothing on the update tab.
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.F7));
+                unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.G));
+                Assert.Empty(unit.Frames());
+            }
+        }
+
+        [Fact]
+        public void SensorChoicesAreShownAndSent()
+        {
+            using (Unit unit = new Unit())
+            {
+                ComboBox temperature = unit.Get<ComboBox>("comboBoxTempS");
+                unit.Reply(0x86, 3, 0x0F);
+                Assert.Equal(4, temperature.Items.Count);
+                Assert.Equal(unit.Form.TempSensorArr[2], temperature.SelectedItem);
+                Assert.Empty(unit.Frames());
+                temperature.SelectedIndex = 1;
+                Assert.Equal(new byte[] { 0x10, 1, 2 }, unit.Frames().Single());
+
+                ComboBox pressure = unit.Get<ComboBox>("comboBoxPressureSensor");
+                unit.Reply(0x98, 3, 3);
+                Assert.Equal(2, pressure.SelectedIndex);
+                Assert.Equal(7, unit.Get<int>("PressureConst"));
+                Assert.Empty(unit.Frames(0x23));
+                pressure.SelectedIndex = 0;
+                Assert.Equal(new byte[] { 0x23, 1, 1 }, unit.Frames(0x23).Single());
+                Assert.Equal(3, unit.Get<int>("PressureConst"));
+            }
+        }
+
+        [Fact]
+        public void VehicleSettingsAreSentAsSingleParameters()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Get<CheckBox>("checkBoxRPM2").Checked = true;
+                unit.Get<ComboBox>("comboBoxFuelType").SelectedIndex = 1;
+                unit.Get<ComboBox>("comboBoxPower").SelectedIndex = 4;
+                unit.Get<ComboBox>("comboBoxCyl").SelectedIndex = 3;
+                unit.Get<ComboBox>("comboBoxReducer").SelectedIndex = 2;
+                unit.Get<ComboBox>("comboBoxRail").SelectedIndex = 3;
+                var frames = unit.Frames();
+                Assert.All(frames, f => Assert.Equal(new byte[] { 0x09, 2 }, f.Take(2)));
+                Assert.Equal(new[] { "7 1", "8 1", "9 4", "10 3", "11 2", "12 3" }, frames.Select(f => f[2] + " " + f[3]));
+                Assert.Equal(new byte[] { 0x09, 18, 31 }, unit.Form.Cmd09.Take(3));
+                Assert.Equal(49, unit.Get<TrackBar>("trackBarStartPulse").Value);
+                Assert.Equal(220, unit.Get<short>("PowerHP"));
+                Assert.Equal(6, unit.Get<byte>("BrCyl"));
+            }
+        }
+
+        [Fact]
+        public void MapTableIsReadEditedThroughTheDialogAndWritten()
+        {
+            using (Unit unit = new Unit())
+            {
+                for (byte column = 0; column < 12; column++)
+                {
+                    unit.Reply(0x8D, new[] { column }.Concat(Enumerable.Repeat((byte)(51 + column), 16)).ToArray());
+                }
+                DataGridView grid = unit.Get<DataGridView>("dataGridView1");
+                Assert.Equal("1.49", grid[11, 0].Value);
+                Assert.Equal(Enumerable.Range(1, 11).Select(c => (byte)c), unit.Frames().Select(f => f[2]));
+
+                grid.ClearSelection();
+                grid[2, 4].Selected = true;
+                grid[2, 5].Selected = true;
+                Unit.Answer(d =>
+                {
+                    ((MapEditForm)d).comboBoxMode.SelectedIndex = 1;
+                    ((MapEditForm)d).numericUpDownValue.Value = 10;
+                    d.DialogResult = DialogResult.OK;
+                }, () => unit.Call("dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Return)));
+                Assert.Equal("1.52", grid[2, 4].Value);
+                Assert.Equal("1.52", grid[2, 5].Value);
+                Assert.Equal("1.42", grid[3, 4].Value);
+                byte[] column2 = unit.Frames(0x19).Single();
+                Assert.Equal(2, column2[2]);
+                Assert.Equal(new byte[] { 53, 53, 53, 53, 66, 66, 53 }, column2.Skip(3).Take(7));
+
+                Unit.Answer(d => d.DialogResult = DialogResult.Cancel, () => unit.Call("dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Return)));
+                Assert.Empty(unit.Frames());
+
+                unit.Call("buttonRecordMAP_Click");
+                Assert.Equal(new byte[] { 0x1A, 17, 0 }.Concat(Enumerable.Repeat((byte)51, 16)), unit.Frames().Single());
+                unit.Reply(0x8F, 0);
+                Assert.Equal(1, unit.Frames(0x1A).Single()[2]);
+            }
+        }
+
+        [Fact]
+        public void CountersAreShownAndErased()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Reply(0x9F, 0x10, 0x27, 0, 60, 0, 0, 1, 2, 0, 0, 0x3C, 0, 0);
+                Assert.Equal("166 h  40 min", unit.Get<Label>("labelWTPVal").Text);
+                Assert.Equal("1 h  0 min", unit.Get<Label>("labelWTGVal").Text);
+                Assert.Equal("513 cycles", unit.Get<Label>("labelBrInjVal").Text);
+                Assert.Equal("1 h  0 min", unit.Get<Label>("labelMinGasLSVal").Text);
+                unit.Call("buttonEraseWTInj_Click");
+                Assert.Equal(new byte[] { 0x2A, 14, 1, 0x10, 0x27, 0, 60, 0, 0, 1, 2, 0, 0, 0, 0, 0 }, unit.Frames().Single());
+                unit.Call("buttonEraseAllWTInj_Click");
+                Assert.Equal(new byte[] { 0x2A, 14, 1 }.Concat(new byte[13]), unit.Frames().Single());
+            }
+        }
+
+        [Fact]
+        public void RestoreDefaultsSendsTheDefaultsWhenAnsweredYes()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Set("SWVers", (byte)112);
+                Unit.Answer(d => d.DialogResult = DialogResult.No, () => unit.Call("buttonDefault_Click"));
+                Assert.Empty(unit.Frames());
+
+                Unit.Answer(d => d.DialogResult = DialogResult.Yes, () => unit.Call("buttonDefault_Click"));
+                var frames = unit.Frames();
+                Assert.Equal(new byte[] { 0x09, 0x11, 0x15, 0x02, 0x10, 0x09, 0x28, 0x29, 0x1C, 0x1D, 0x30, 0x31, 0x32, 0x17, 0x1B, 0x1A }, frames.Select(f => f[0]));
+                Assert.Equal(new byte[] { 0x09, 18, 31, 1 }.Concat(Enumerable.Repeat((byte)51, 16)), frames[0]);
+                Assert.Equal(new byte[] { 0x11, 2, 5, 2 }, frames[1]);
+                Assert.Equal(new byte[] { 0x15, 1, 40 }, frames[2]);
+                Assert.Equal(new byte[] { 0x09, 5, 7, 0, 0, 255, 255 }, frames[5]);
+                for (byte column = 0; column < 11; column++)
+                {
+                    unit.Reply(0x8F, column);
+                }
+                Assert.Equal(11, unit.Frames().Last()[2]);
+                unit.Reply(0x8F, 11);
+                Assert.Equal(new byte[] { 0x20, 0x21, 0x22, 0x23, 0x24, 0x25, 0x26, 0x2B, 0x2D, 0x2E, 0x2F }, unit.Frames().Select(f => f[0]));
+                Assert.False(unit.Get<bool>("FL_Connected"));
+            }
+        }
+
+        [Fact]
+        public void NozzleCalculatorEstimatesTheDiameter()
+        {
+            using (Unit unit = new Unit())
+            {
+                string shown = null;
+                Unit.Answer(d =>
+                {
+                    NozzleCalcForm calc = (NozzleCalcForm)d;
+                    calc.numericUpDownPower.Value = 150;
+                    calc.numericUpDownCyl.Value = 4;
+                    calc.numericUpDownPressure.Value = 1.5M;
+                    shown = calc.labelNozzle.Text;
+                    d.DialogResult = DialogResult.OK;
+                }, () => unit.Call("buttonNozzlesCalc_Click"));
+                Assert.Equal("1.94", shown);
+            }
+        }
+
+        [Fact]
+        public void FunctionKeysPickTabsAndSubtabs()
+        {
+            using (Unit unit = new Unit())
+            {
+                TabControl tabs = unit.Get<TabControl>("tabControl1");
+                string[] pages = { "tabPage1", "tabPage2", "tabPage3", "tabPage4", "tabPage4", "tabPage4", "tabPage5", "tabPage8", "tabPage8", "tabPage8", "tabPage7", "tabPage10" };
+                string[] subpages = { null, null, null, "tabPageDiag1", "tabPageDiag2", "tabPageDiag3", null, "tabPageAdv1", "tabPageAdv2", "tabPageAdv3", null, null };
+                for (int k = 0; k < 12; k++)
+                {
+                    unit.Call("Form1_KeyUp", unit.Form, new KeyEventArgs(Keys.F1 + k));
+                    Assert.Equal(pages[k], tabs.SelectedTab.Name);
+                    if (subpages[k] != null)
+                    {
+                        TabControl sub = unit.Get<TabControl>(k < 6 ? "tabControlDiagnostics" : "tabControlAdvance");
+                        Assert.Equal(subpages[k], sub.SelectedTab.Name);
+                    }
+                }
             }
         }
     }

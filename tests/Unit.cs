@@ -22,7 +22,7 @@ namespace GasEcu.Tests
         public readonly Form1 Form;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "gasecu-" + Guid.NewGuid().ToString("N"));
         private readonly Process socat;
-        private readonly FileStream line;
+        private readonly FileStream line, lineIn;
         private readonly List<byte> input = new List<byte>();
 
         /// <summary>The program's user settings, held in memory here (never saved by a test).</summary>
@@ -34,7 +34,10 @@ namespace GasEcu.Tests
             Directory.CreateDirectory(dir);
             socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + dir + "/COM1,raw,echo=0 PTY,link=" + dir + "/unit,raw,echo=0") { UseShellExecute = false });
             for (int i = 0; i < 100 && !(File.Exists(dir + "/COM1") && File.Exists(dir + "/unit")); i++) Thread.Sleep(20);
-            line = new FileStream(dir + "/unit", FileMode.Open, FileAccess.ReadWrite);
+            // Separate unbuffered streams for each direction: a FileStream is not safe to read on one
+            // thread while another writes through it.
+            line = new FileStream(dir + "/unit", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            lineIn = new FileStream(dir + "/unit", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
             new Thread(Read) { IsBackground = true }.Start();
             Settings["SPort"] = dir + "/COM1";
             Settings["SLanguage"] = "English";
@@ -48,7 +51,7 @@ namespace GasEcu.Tests
             try
             {
                 int n;
-                while ((n = line.Read(buf, 0, buf.Length)) > 0)
+                while ((n = lineIn.Read(buf, 0, buf.Length)) > 0)
                     lock (input) input.AddRange(buf.Take(n));
             }
             catch (Exception) { }
@@ -127,7 +130,7 @@ namespace GasEcu.Tests
             line.Write(raw, 0, raw.Length);
             line.Flush();
             System.IO.Ports.SerialPort sp = Get<System.IO.Ports.SerialPort>("sp");
-            for (int i = 0; i < 200 && sp.BytesToRead < raw.Length; i++) Thread.Sleep(5);
+            for (int i = 0; i < 1000 && sp.BytesToRead < raw.Length; i++) Thread.Sleep(5);
             Form.RX_ISR();
         }
 
@@ -206,6 +209,7 @@ namespace GasEcu.Tests
             Form.Dispose();
             try { socat.Kill(); } catch (InvalidOperationException) { }
             line.Dispose();
+            lineIn.Dispose();
             Directory.Delete(dir, true);
         }
     }
