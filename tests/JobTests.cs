@@ -469,5 +469,146 @@ namespace GasEcu.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SettingsDialogReopensThePortAndSwitchesToGreek()
+        {
+            using (Unit unit = new Unit())
+            {
+                string port = (string)Unit.Settings["SPort"];
+                try
+                {
+                    Unit.Answer(d =>
+                    {
+                        SettingsForm settings = (SettingsForm)d;
+                        Assert.Equal(port, settings.comboBoxPort.Text);
+                        settings.comboBoxLanguage.SelectedItem = "Ελληνικά";
+                        d.DialogResult = DialogResult.OK;
+                    }, () => unit.Call("buttonSettings_Click"));
+                    System.IO.Ports.SerialPort sp = unit.Get<System.IO.Ports.SerialPort>("sp");
+                    Assert.True(sp.IsOpen);
+                    Assert.Equal(port, sp.PortName);
+                    Assert.Equal(3, unit.Get<int>("SelLang"));
+                    Assert.Equal(unit.Form.Languages[3, 30], unit.Get<Button>("buttonSAutoTuning").Text);
+                    Assert.NotEqual(unit.Form.Languages[0, 30], unit.Form.Languages[3, 30]);
+                    unit.Reply(0x84, Unit.Live(status: 4));
+                    Assert.Equal(unit.Form.Languages[3, 55], unit.Get<Label>("label_LowPr").Text);
+                    Assert.Equal("Ελληνικά", Unit.Settings["SLanguage"]);
+                }
+                finally
+                {
+                    Unit.Settings["SPort"] = "COM1";
+                    Unit.Settings["SLanguage"] = "English";
+                    Unit.Settings.Save();
+                    Unit.Settings["SPort"] = port;
+                }
+            }
+        }
+
+        [Fact]
+        public void ObdConnectsTracksValuesAndReadsErrorCodes()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Call("buttonOBD_CONNECT_Click");
+                Assert.Equal(new byte[] { 0x60, 1, 3 }, unit.Frames().Single());
+                unit.Reply(0xE0, 0x83, 1, 1);
+                Assert.Equal(new byte[] { 2, 6 }, unit.Frames().Select(f => f[2]));
+                unit.Reply(0xE0, 0x82, 1, 3);
+                Assert.Equal("CAN Hi-Speed", unit.Get<Label>("labelOBDVariant").Text);
+                unit.Reply(0xE0, 0x86, 3, 0x11, 0x21, 0x51);
+                Assert.Equal(unit.Form.Languages[0, 137], unit.Get<Label>("labelOBD").Text);
+                Button[] buttons = unit.Get<Button[]>("buttonArrOBD");
+                unit.Call("buttonArrOBD_Click", buttons[0], EventArgs.Empty);
+                unit.Call("buttonArrOBD_Click", buttons[4], EventArgs.Empty);
+                Assert.Equal(new byte[] { 0x60, 3, 4, 0, 0x11 }, unit.Frames().Last());
+                unit.Reply(0xE0, 0x84, 4, 1, 64, 1, 200);
+                Label[] values = unit.Get<Label[]>("labelArrOBDVal");
+                Assert.Equal("-50  %", values[0].Text);
+                Assert.Equal("-50  %", unit.Get<Label>("labelOBD_STFT").Text);
+                Assert.Equal("78  %", values[4].Text);
+
+                unit.Get<TabControl>("tabControl1").SelectedIndex = 3;
+                unit.Get<TabControl>("tabControlDiagnostics").SelectedTab = unit.Get<TabPage>("tabPageDiag3");
+                unit.Call("buttonOBD_READ_ERS_Click");
+                Assert.Equal(new byte[] { 5, 7 }, unit.Frames().Select(f => f[2]));
+                Assert.Equal("N/A", values[0].Text);
+                unit.Reply(0xE0, 0x87, 5, 2, 0x01, 0x71, 0x03, 0x00);
+                ListBox errors = unit.Get<ListBox>("listBoxOBDErrors");
+                Assert.Equal(new[] { "P0171", "P0300" }, errors.Items.Cast<string>());
+                Assert.Equal("P0171 System too Lean (Bank 1)", unit.Get<TextBox>("textBoxOBDErrorsDescription").Text);
+                unit.Call("buttonOBD_CLEAR_ERS_Click");
+                Assert.Equal(new byte[] { 0x60, 1, 8 }, unit.Frames().Single());
+                unit.Reply(0xE0, 0x88, 0);
+                Assert.Empty(errors.Items);
+                unit.Reply(0xE0, 0x87, 1, 0);
+                Assert.Equal(unit.Form.Languages[0, 138], unit.Get<TextBox>("textBoxOBDErrorsDescription").Text);
+
+                // Leaving the tab tracks the saved values again (a tab control with no window raises no event here).
+                unit.Get<TabControl>("tabControl1").SelectedIndex = 0;
+                unit.Call("tabControl1_SelectedIndexChanged");
+                Assert.Equal(new byte[] { 0x60, 3, 4, 0, 0x11 }, unit.Frames().Single());
+                unit.Call("buttonCLRVariant_Click");
+                Assert.Equal(new byte[] { 0x60, 2, 2, 0 }, unit.Frames().Single());
+            }
+        }
+
+        [Fact]
+        public void FirmwareIsWrittenReadBackAndVerified()
+        {
+            using (Unit unit = new Unit())
+            {
+                Firmware.Open(unit, Firmware.Make(0x2B, 0xA5, 100));
+                unit.Call("buttonSend_Click");
+                Assert.Equal(new byte[] { 0x73, 0 }, unit.Frames().Single());
+                unit.Reply(0xF3, 0x2B, 0xA5);
+                byte[] codes = unit.Frames().Single();
+                byte code1 = codes[2], code2 = codes[3], key = code2;
+                Func<byte, byte> decode = b => { byte r = (byte)((b ^ (0x55 + key)) - code1); key += code2; return r; };
+                Func<byte, byte> encode = b => { byte r = (byte)((b + code1) ^ (0x55 + key)); key += code2; return r; };
+                var flash = new System.Collections.Generic.Dictionary<int, byte[]>();
+                unit.Reply(0xF2);
+                byte[] frame;
+                while ((frame = unit.Frames().Single())[0] != 0x74)
+                {
+                    key = code2;
+                    int address = decode(frame[2]) * 256 + decode(frame[3]);
+                    if (frame[0] == 0x70) flash[address] = frame.Skip(4).Select(decode).ToArray();
+                    key = code2;
+                    byte[] reply = { encode((byte)(address >> 8)), encode((byte)address) };
+                    unit.Reply((byte)(frame[0] + 0x80), frame[0] == 0x70 ? reply : reply.Concat(flash[address].Select(encode)).ToArray());
+                }
+                Assert.Equal(new[] { 0x800, 0x840 }, flash.Keys);
+                Assert.Equal(unit.Form.Languages[0, 127], unit.Get<Label>("labelUpdate").Text);
+            }
+        }
+    }
+
+    /// <summary>A small firmware file coded as the update expects it.</summary>
+    public static class Firmware
+    {
+        public static byte[] Make(byte seed, byte endCode, int length)
+        {
+            byte[] image = Enumerable.Range(0, length).Select(a => (byte)(a * 7 + 0x55)).ToArray();
+            uint check = uint.MaxValue - (uint)image.Sum(b => b) - 5;
+            return image.Select((b, a) => (byte)(((b + seed * (a + 1)) & 255) ^ 0xAA))
+                .Concat(BitConverter.GetBytes(check)).Concat(new byte[] { endCode }).Concat(new byte[11]).ToArray();
+        }
+
+        public static void Open(Unit unit, byte[] file)
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(path, file);
+            // The file name is typed into the dialog and Open pressed.
+            OpenFileDialog open = unit.Get<OpenFileDialog>("openFileDialogUECU");
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Unit.Answer(d =>
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(open)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(open)).PerformClick();
+            }, () => unit.Call("buttonUpdateOpen_Click"));
+            System.IO.File.Delete(path);
+            Assert.Equal(file, unit.Get<byte[]>("brarr_Temp"));
+        }
     }
 }
