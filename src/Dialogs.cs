@@ -87,8 +87,8 @@ namespace LANLABEX
     }
 
     /// <summary>
-    /// MAP cell edit: mode Replace (0, the value in hundredths: 150 is 1.50), Offset (1,
-    /// hundredths added) or Percent (2). returnB is true only when closed with OK.
+    /// MAP cell edit: mode Replace (0, the value in hundredths: 150 is 1.50, 100 at least), Offset
+    /// (1, hundredths added) or Percent (2). returnB is true only when closed with OK.
     /// </summary>
     public class MapEditForm : DialogForm
     {
@@ -111,6 +111,7 @@ namespace LANLABEX
         {
             modeI = comboBoxMode.SelectedIndex;
             returnV = (int)numericUpDownValue.Value;
+            if (modeI == 0 && returnV < 100) returnV = 100;
             returnB = DialogResult == DialogResult.OK;
             base.OnFormClosed(e);
         }

@@ -205,6 +205,7 @@ namespace LANLABEX
                                     case 0x84:
 
                                         Cnt_Comm = 0;
+                                        br1++;                      // blink phase: bit 2 flips every four frames
                                         // Bytes 0–1 are the petrol injection count and bytes 7–8
                                         // the gas one, both high byte first. Byte 4 is lambda,
                                         // bytes 2–3 the rpm period and byte 6 the status bits.
@@ -1175,13 +1176,15 @@ namespace LANLABEX
                                             }
                                         }
                                         // While FL_TempSensor_CH is set, the reply does not
-                                        // override the selection. The flag is consumed here.
+                                        // override the selection: the user's choice (Cmd10[2])
+                                        // is put back. The flag is consumed here.
                                         if (!FL_TempSensor_CH)
                                         {
                                             comboBoxTempS.SelectedItem = TempSensorArr[Curr_Sensor - 1];
                                         }
                                         else
                                         {
+                                            comboBoxTempS.SelectedItem = TempSensorArr[Cmd10[2] - 1];
                                             FL_TempSensor_CH = false;
                                         }
                                         FL_DontSend_Temp = false;

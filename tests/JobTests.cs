@@ -252,6 +252,29 @@ namespace GasEcu.Tests
         }
 
         [Fact]
+        public void WaitingForGasAndTheLowestLevelBlink()
+        {
+            using (Unit unit = new Unit())
+            {
+                // Asked for gas but still on petrol, level code 1, lamp pattern 3.
+                byte[] live = Unit.Live(status: 1);
+                live[18] = 0xC1;
+                var seen = new System.Collections.Generic.HashSet<string>();
+                for (int frame = 0; frame < 8; frame++)
+                {
+                    unit.Reply(0x84, live);
+                    seen.Add("icon " + Unit.Shown(unit.Get<PictureBox>("pictureBoxLPG")));
+                    foreach (string led in new[] { "pictureBoxOneFour", "pictureBoxGASLevel" })
+                    {
+                        System.Drawing.Bitmap image = (System.Drawing.Bitmap)unit.Get<PictureBox>(led).Image;
+                        seen.Add(led + " " + image.GetPixel(image.Width / 2, image.Height / 2));
+                    }
+                }
+                Assert.Equal(6, seen.Count);
+            }
+        }
+
+        [Fact]
         public void InjectorsValveAndFiringSequence()
         {
             using (Unit unit = new Unit())
@@ -314,6 +337,10 @@ namespace GasEcu.Tests
                 Assert.Empty(unit.Frames());
                 temperature.SelectedIndex = 1;
                 Assert.Equal(new byte[] { 0x10, 1, 2 }, unit.Frames().Single());
+                // The unit's reply keeps the choice and sends nothing back.
+                unit.Reply(0x86, 2, 0x0F);
+                Assert.Equal(unit.Form.TempSensorArr[1], temperature.SelectedItem);
+                Assert.Empty(unit.Frames());
 
                 ComboBox pressure = unit.Get<ComboBox>("comboBoxPressureSensor");
                 unit.Reply(0x98, 3, 3);

@@ -153,6 +153,27 @@ namespace GasEcu.Tests
         }
 
         [Fact]
+        public void MapReplaceBelowOneSetsTheLowestCoefficient()
+        {
+            using (Unit unit = new Unit())
+            {
+                unit.Reply(0x8D, new byte[] { 4 }.Concat(Enumerable.Repeat((byte)102, 16)).ToArray());
+                unit.Frames();
+                DataGridView grid = unit.Get<DataGridView>("dataGridView1");
+                grid.ClearSelection();
+                grid[4, 2].Selected = true;
+                Unit.Answer(d =>
+                {
+                    ((MapEditForm)d).numericUpDownValue.Value = 50;
+                    d.DialogResult = DialogResult.OK;
+                }, () => unit.Call("dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Return)));
+                Assert.Equal("1.00", grid[4, 2].Value);
+                Assert.Equal("1.80", grid[4, 3].Value);
+                Assert.Equal(new byte[] { 0x19, 17, 4, 102, 102, 0, 102 }, unit.Frames(0x19).Single().Take(7));
+            }
+        }
+
+        [Fact]
         public void ObdSelfTestStepsAndTheirFailure()
         {
             using (Unit unit = new Unit())

@@ -331,8 +331,8 @@ namespace Device
             int pos = t % cyl;
             d[16] = (byte)((1 << (order != null ? order[pos] : pos)) & injectors);
             d[17] = (byte)level;
-            d[18] = (byte)(leds | (onGas ? 0x40 : 0));
-            d[19] = (byte)(200 + (t / 10) % 2);                       // ~12.5 V
+            d[18] = (byte)(leds | (onGas ? 0x40 : fuel != 0 ? 0xC0 : 0));  // lamp pattern 3 while it waits to switch
+            d[19] = 215;                                              // 13.5 V, charging
             d[20] = 130;                                              // unit, NTC raw, 40 °C
             for (int i = 0; i < 8; i++)                               // petrol time per cylinder
                 d[21 + i] = i < cyl ? (byte)(petrol / 2 + i % 3 - 1) : (byte)255;
