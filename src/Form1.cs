@@ -141,7 +141,9 @@ namespace LANLABEX
                             // command, length and payload bytes. Example: command 0x84, length
                             // 0x02 and payload 0x10 0x20 sum to 0xB6, so the expected checksum
                             // byte is 0x49. Sync bytes and the escape doubling never enter the
-                            // sum.
+                            // sum. The frame ends here, and the parser idles until the next
+                            // sync byte.
+                            rrr = 0;
                             CRCR = (byte)(~CRCR);
 
                             if (CRCR == c)
@@ -284,6 +286,7 @@ namespace LANLABEX
                                         Graphics g = Graphics.FromImage(pictureBoxLambda.Image);
 
                                         g.DrawLine(pen4, LXo, pictureBoxLambda.Image.Height - LYo, LXn, pictureBoxLambda.Image.Height - LYn);
+                                        g.Dispose();
 
                                         LXo = LXn;
                                         LYo = LYn;
@@ -312,7 +315,9 @@ namespace LANLABEX
                                             RPM_Draw((short)RPM);
                                             // Assigning the dial image again clears the previous
                                             // needle before the new one is drawn.
+                                            Image oldRPM = pictureBoxRPM.Image;
                                             pictureBoxRPM.Image = (Image)global::LANLABEX.Properties.Resources.RPM;
+                                            oldRPM.Dispose();
 
                                             g = Graphics.FromImage(pictureBoxRPM.Image);
                                             g.DrawLine(pen3, X1, Y1, pictureBoxRPM.Image.Width / 2, pictureBoxRPM.Image.Height / 2);
@@ -708,7 +713,7 @@ namespace LANLABEX
                                         }
                                         //--------------------------------------------------------
                                         //сенсор уровня сжиженного газа
-                                        if (MSGLenght2 >= 17)
+                                        if (MSGLenght2 >= 18)
                                         {
                                             // Byte 17 × 0.0196 gives volts, rounded to two places.
                                             // Example: 128 shows 2.51V, and 255 gives 5, shown as

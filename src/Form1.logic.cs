@@ -389,12 +389,15 @@ namespace LANLABEX
 
             if (openFileDialogUECU.ShowDialog() == DialogResult.OK)
             {
-                System.IO.FileStream fs = new System.IO.FileStream(openFileDialogUECU.FileName, System.IO.FileMode.Open);
-
-                System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
-                LenghtArr_Temp = (int)fs.Length;
-                brarr_Temp = br.ReadBytes(LenghtArr_Temp);
-                br.Close();
+                // The file is only read, so a read-only file, or one another program holds open
+                // for reading, opens too.
+                using (System.IO.FileStream fs = new System.IO.FileStream(openFileDialogUECU.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    System.IO.BinaryReader br = new System.IO.BinaryReader(fs);
+                    LenghtArr_Temp = (int)fs.Length;
+                    brarr_Temp = br.ReadBytes(LenghtArr_Temp);
+                    br.Close();
+                }
                 progressBarBoot.Minimum = 0;
                 // The first 16 bytes of the file are not counted and the rest is sent in 64-byte
                 // blocks. A 4112-byte file gives 64 progress steps.

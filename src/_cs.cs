@@ -824,9 +824,10 @@ namespace LANLABEX
 			else
 			{
 				// Picks the range under the current petrol time, 16 units per range; for example,
-				// InjBenzin 100 gives 100 / 16 - 1 = 5. This runs on every call, even while
-				// Alg_Delay holds the steps back.
+				// InjBenzin 100 gives 100 / 16 - 1 = 5, and 1 to 31 give range 0. This runs on
+				// every call, even while Alg_Delay holds the steps back.
 				Benzin_CK = (byte)(InjBenzin / 16 - 1);
+				if (Benzin_CK == 255) Benzin_CK = 0;
 				if (Benzin_CK > 15)
 				{
 					Benzin_CK = 15;

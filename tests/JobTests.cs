@@ -629,11 +629,13 @@ namespace GasEcu.Tests
             // The file name is typed into the dialog and Open pressed.
             OpenFileDialog open = unit.Get<OpenFileDialog>("openFileDialogUECU");
             System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Unit.Answer(d =>
-            {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(open)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(open)).PerformClick();
-            }, () => unit.Call("buttonUpdateOpen_Click"));
+            // Another program holds the file open for reading and lets others only read it.
+            using (System.IO.File.OpenRead(path))
+                Unit.Answer(d =>
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(open)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(open)).PerformClick();
+                }, () => unit.Call("buttonUpdateOpen_Click"));
             System.IO.File.Delete(path);
             Assert.Equal(file, unit.Get<byte[]>("brarr_Temp"));
         }
