@@ -8,32 +8,32 @@ namespace LANLABEX
 	{
 		private void vScrollBar1_ValueChanged(object sender, EventArgs e)
 		{
-			decimal num = numericUpDownArr[0].Value;
-			decimal value = numericUpDownArr[0].Value;
+			decimal min = numericUpDownArr[0].Value;
+			decimal max = numericUpDownArr[0].Value;
 			for (int i = 0; i < 16; i++)
 			{
-				if (num > numericUpDownArr[i].Value)
+				if (min > numericUpDownArr[i].Value)
 				{
-					num = numericUpDownArr[i].Value;
+					min = numericUpDownArr[i].Value;
 				}
-				if (value < numericUpDownArr[i].Value)
+				if (max < numericUpDownArr[i].Value)
 				{
-					value = numericUpDownArr[i].Value;
+					max = numericUpDownArr[i].Value;
 				}
 			}
 			// Offset of the thumb from 255 - akoefWork[0], the position that means no shift.
 			// Positive values raise the curve.
-			int num2 = (byte)(byte.MaxValue - vScrollBar1.Value) - akoefWork[0];
-			decimal num3;
-			if (num2 >= 0)
+			int offset = (byte)(byte.MaxValue - vScrollBar1.Value) - akoefWork[0];
+			decimal shift;
+			if (offset >= 0)
 			{
-				num3 = (decimal)HextoOne((byte)num2) - 1m;
+				shift = (decimal)HextoOne((byte)offset) - 1m;
 				// Caps the shift so the highest of the 16 values ends at 2.5 at most. With no room
 				// left the thumb snaps back, which raises this event again.
-				if (num3 + value > new decimal(25, 0, 0, false, 1))
+				if (shift + max > 2.5m)
 				{
-					num3 = new decimal(25, 0, 0, false, 1) - value;
-					if (num3 == 0m)
+					shift = 2.5m - max;
+					if (shift == 0m)
 					{
 						vScrollBar1.Value = byte.MaxValue - akoefWork[0];
 					}
@@ -41,17 +41,17 @@ namespace LANLABEX
 			}
 			else
 			{
-				num3 = (decimal)HextoOne((byte)Math.Abs(num2)) - 1m;
+				shift = (decimal)HextoOne((byte)Math.Abs(offset)) - 1m;
 				// Likewise keeps the lowest value at 1.0 or above.
-				if (num - num3 < 1m)
+				if (min - shift < 1m)
 				{
-					num3 = num - 1m;
-					if (num3 == 0m)
+					shift = min - 1m;
+					if (shift == 0m)
 					{
 						vScrollBar1.Value = byte.MaxValue - akoefWork[0];
 					}
 				}
-				num3 = decimal.Negate(num3);
+				shift = -shift;
 			}
 			// No point is shifted while FL_ReadEE_Koef is set. Every shifted point is still
 			// clamped to 1.0..2.5.
@@ -59,14 +59,14 @@ namespace LANLABEX
 			{
 				for (int j = 0; j < 16; j++)
 				{
-					decimal d = numericUpDownArr[j].Value + num3;
+					decimal d = numericUpDownArr[j].Value + shift;
 					if (d < 1m)
 					{
-						d = new decimal(1);
+						d = 1m;
 					}
-					if (d > new decimal(25, 0, 0, false, 1))
+					if (d > 2.5m)
 					{
-						d = new decimal(25, 0, 0, false, 1);
+						d = 2.5m;
 					}
 					numericUpDownArr[j].Value = d;
 				}
@@ -122,8 +122,7 @@ namespace LANLABEX
 
 		private void buttonCurve1_Click(object sender, EventArgs e)
 		{
-			decimal num = new decimal(0, 0, 0, false, 2);
-			decimal[] array = new decimal[16]
+			decimal[] steps = new decimal[16]
 			{
 			0m,
 			0m,
@@ -146,61 +145,40 @@ namespace LANLABEX
 			// 1.0..2.5; for example, 1.50 gives 1.22 at point 15.
 			for (int i = 2; i <= 15; i++)
 			{
-				num = numericUpDownArr[1].Value - array[i];
-				if (num > new decimal(25, 0, 0, false, 1))
+				decimal point = numericUpDownArr[1].Value - steps[i];
+				if (point > 2.5m)
 				{
-					num = new decimal(25, 0, 0, false, 1);
+					point = 2.5m;
 				}
-				if (num < new decimal(10, 0, 0, false, 1))
+				if (point < 1.0m)
 				{
-					num = new decimal(10, 0, 0, false, 1);
+					point = 1.0m;
 				}
-				numericUpDownArr[i].Value = num;
+				numericUpDownArr[i].Value = point;
 			}
 		}
 
 		private void buttonCurve2_Click(object sender, EventArgs e)
 		{
-			decimal num = new decimal(0, 0, 0, false, 2);
-			decimal[] array = new decimal[16]
-			{
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m,
-			0m
-			};
 			for (int i = 2; i <= 15; i++)
 			{
 				// Flat curve: points 2..15 all take point 1's value within 1.0..2.5.
-				num = numericUpDownArr[1].Value + array[i];
-				if (num > new decimal(25, 0, 0, false, 1))
+				decimal point = numericUpDownArr[1].Value;
+				if (point > 2.5m)
 				{
-					num = new decimal(25, 0, 0, false, 1);
+					point = 2.5m;
 				}
-				if (num < new decimal(10, 0, 0, false, 1))
+				if (point < 1.0m)
 				{
-					num = new decimal(10, 0, 0, false, 1);
+					point = 1.0m;
 				}
-				numericUpDownArr[i].Value = num;
+				numericUpDownArr[i].Value = point;
 			}
 		}
 
 		private void buttonCurve3_Click(object sender, EventArgs e)
 		{
-			decimal num = new decimal(0, 0, 0, false, 2);
-			decimal[] array = new decimal[16]
+			decimal[] steps = new decimal[16]
 			{
 			0m,
 			0m,
@@ -222,16 +200,16 @@ namespace LANLABEX
 			for (int i = 2; i <= 15; i++)
 			{
 				// Rising mirror of buttonCurve1: 1.50 at point 1 gives 1.78 at point 15.
-				num = numericUpDownArr[1].Value + array[i];
-				if (num > new decimal(25, 0, 0, false, 1))
+				decimal point = numericUpDownArr[1].Value + steps[i];
+				if (point > 2.5m)
 				{
-					num = new decimal(25, 0, 0, false, 1);
+					point = 2.5m;
 				}
-				if (num < new decimal(10, 0, 0, false, 1))
+				if (point < 1.0m)
 				{
-					num = new decimal(10, 0, 0, false, 1);
+					point = 1.0m;
 				}
-				numericUpDownArr[i].Value = num;
+				numericUpDownArr[i].Value = point;
 			}
 		}
 
@@ -241,29 +219,28 @@ namespace LANLABEX
 			// tab.
 			if (tabControl1.SelectedTab != tabPage5)
 			{
-				// Keys 1..8 on the main row (49..56) and keypad (97..104) toggle bits 0..7 of the
-				// first cylinder byte, and 0 (48 or 96) toggles bit 0 of the second. The stored
-				// bytes are not changed here, so a second press before new state arrives sends the
-				// same toggle again.
-				if (e.KeyValue >= 49 && e.KeyValue <= 56)
+				// Keys 1..8 on the main row and keypad toggle bits 0..7 of the first cylinder byte,
+				// and 0 toggles bit 0 of the second. The stored bytes are not changed here, so a
+				// second press before new state arrives sends the same toggle again.
+				if (e.KeyCode >= Keys.D1 && e.KeyCode <= Keys.D8)
 				{
-					Cmd0F[2] = (byte)(ST1Cyl_Old ^ (1 << e.KeyValue - 49));
+					Cmd0F[2] = (byte)(ST1Cyl_Old ^ (1 << e.KeyCode - Keys.D1));
 					Cmd0F[3] = ST2Cyl_Old;
 					TX_ISR(Cmd0F);
 				}
-				if (e.KeyValue == 48)
+				if (e.KeyCode == Keys.D0)
 				{
 					Cmd0F[2] = ST1Cyl_Old;
 					Cmd0F[3] = (byte)(ST2Cyl_Old ^ 1u);
 					TX_ISR(Cmd0F);
 				}
-				if (e.KeyValue >= 97 && e.KeyValue <= 104)
+				if (e.KeyCode >= Keys.NumPad1 && e.KeyCode <= Keys.NumPad8)
 				{
-					Cmd0F[2] = (byte)(ST1Cyl_Old ^ (1 << e.KeyValue - 97));
+					Cmd0F[2] = (byte)(ST1Cyl_Old ^ (1 << e.KeyCode - Keys.NumPad1));
 					Cmd0F[3] = ST2Cyl_Old;
 					TX_ISR(Cmd0F);
 				}
-				if (e.KeyValue == 96)
+				if (e.KeyCode == Keys.NumPad0)
 				{
 					Cmd0F[2] = ST1Cyl_Old;
 					Cmd0F[3] = (byte)(ST2Cyl_Old ^ 1u);
@@ -271,17 +248,17 @@ namespace LANLABEX
 				}
 				// G and P send the same command as SwitchtoLPG and SwitchtoPetrol but leave
 				// FL_MustLPG unchanged. S sends the driving mode and all 16 raw coefficients.
-				if (e.KeyValue == 71)
+				if (e.KeyCode == Keys.G)
 				{
 					Cmd0B[2] = 2;
 					TX_ISR(Cmd0B);
 				}
-				if (e.KeyValue == 80)
+				if (e.KeyCode == Keys.P)
 				{
 					Cmd0B[2] = 0;
 					TX_ISR(Cmd0B);
 				}
-				if (e.KeyValue == 83)
+				if (e.KeyCode == Keys.S)
 				{
 					Cmd09[3] = DrivingMode;
 					for (int i = 0; i < 16; i++)
@@ -291,59 +268,59 @@ namespace LANLABEX
 					TX_ISR(Cmd09);
 				}
 			}
-			// F1..F12 (112..123) select tabs; F4..F6 and F8..F10 also pick a subtab.
-			if (e.KeyValue == 112)
+			// F1..F12 select tabs; F4..F6 and F8..F10 also pick a subtab.
+			if (e.KeyCode == Keys.F1)
 			{
 				tabControl1.SelectedTab = tabPage1;
 			}
-			if (e.KeyValue == 113)
+			if (e.KeyCode == Keys.F2)
 			{
 				tabControl1.SelectedTab = tabPage2;
 			}
-			if (e.KeyValue == 114)
+			if (e.KeyCode == Keys.F3)
 			{
 				tabControl1.SelectedTab = tabPage3;
 			}
-			if (e.KeyValue == 115)
+			if (e.KeyCode == Keys.F4)
 			{
 				tabControl1.SelectedTab = tabPage4;
 				tabControlDiagnostics.SelectedTab = tabPageDiag1;
 			}
-			if (e.KeyValue == 116)
+			if (e.KeyCode == Keys.F5)
 			{
 				tabControl1.SelectedTab = tabPage4;
 				tabControlDiagnostics.SelectedTab = tabPageDiag2;
 			}
-			if (e.KeyValue == 117)
+			if (e.KeyCode == Keys.F6)
 			{
 				tabControl1.SelectedTab = tabPage4;
 				tabControlDiagnostics.SelectedTab = tabPageDiag3;
 			}
-			if (e.KeyValue == 118)
+			if (e.KeyCode == Keys.F7)
 			{
 				tabControl1.SelectedTab = tabPage5;
 			}
-			if (e.KeyValue == 119)
+			if (e.KeyCode == Keys.F8)
 			{
 				tabControl1.SelectedTab = tabPage8;
 				tabControlAdvance.SelectedTab = tabPageAdv1;
 			}
-			if (e.KeyValue == 120)
+			if (e.KeyCode == Keys.F9)
 			{
 				tabControl1.SelectedTab = tabPage8;
 				tabControlAdvance.SelectedTab = tabPageAdv2;
 			}
-			if (e.KeyValue == 121)
+			if (e.KeyCode == Keys.F10)
 			{
 				tabControl1.SelectedTab = tabPage8;
 				tabControlAdvance.SelectedTab = tabPageAdv3;
 				e.Handled = true;
 			}
-			if (e.KeyValue == 122)
+			if (e.KeyCode == Keys.F11)
 			{
 				tabControl1.SelectedTab = tabPage7;
 			}
-			if (e.KeyValue == 123)
+			if (e.KeyCode == Keys.F12)
 			{
 				tabControl1.SelectedTab = tabPage10;
 			}
@@ -485,7 +462,7 @@ namespace LANLABEX
 
 		public void MakeMAPTable()
 		{
-			float[,] array = new float[16, 12]
+			float[,] factors = new float[16, 12]
 			{
 			{
 				1.02f,
@@ -716,10 +693,10 @@ namespace LANLABEX
 			{
 				// Each row is the range coefficient times fixed column factors; for example, 1.40
 				// × 1.03 = 1.442 in columns 10 and 11.
-				float num = HextoOne(akoefWork[i]);
+				float coefficient = HextoOne(akoefWork[i]);
 				for (int j = 0; j <= 11; j++)
 				{
-					MAPTable[i, j] = OnetoHex((decimal)(num * array[i, j]));
+					MAPTable[i, j] = OnetoHex((decimal)(coefficient * factors[i, j]));
 				}
 			}
 			FillMyGrid();
@@ -740,67 +717,67 @@ namespace LANLABEX
 			// Integer power per cylinder picks the table: under 20, 20..32, or above 32. The RPM2
 			// box overrides that choice and rail index 7 overrides both, using a step of 0.04
 			// instead of 0.01.
-			int num = PowerHP / BrCyl;
-			float num2 = HextoOne(akoefWork[Benzin_CK]);
-			byte b = 0;
-			if (num < 20)
+			int powerPerCylinder = PowerHP / BrCyl;
+			float coefficient = HextoOne(akoefWork[Benzin_CK]);
+			byte table = 0;
+			if (powerPerCylinder < 20)
 			{
-				b = 0;
+				table = 0;
 			}
-			if (num >= 20 && num <= 32)
+			if (powerPerCylinder >= 20 && powerPerCylinder <= 32)
 			{
-				b = 1;
+				table = 1;
 			}
-			if (num > 32)
+			if (powerPerCylinder > 32)
 			{
-				b = 2;
+				table = 2;
 			}
 			if (checkBoxRPM2.CheckState == CheckState.Checked)
 			{
-				b = 3;
+				table = 3;
 			}
 			if (comboBoxRail.SelectedIndex == 7)
 			{
-				b = 4;
+				table = 4;
 			}
-			switch (b)
+			switch (table)
 			{
 			case 0:
-				GetLine(STable, num2, new decimal(1, 0, 0, false, 2));
+				GetLine(STable, coefficient, 0.01m);
 				break;
 			case 1:
-				GetLine(MTable, num2, new decimal(1, 0, 0, false, 2));
+				GetLine(MTable, coefficient, 0.01m);
 				break;
 			case 2:
-				GetLine(LTable, num2, new decimal(1, 0, 0, false, 2));
+				GetLine(LTable, coefficient, 0.01m);
 				break;
 			case 3:
-				GetLine(FGTable, num2, new decimal(1, 0, 0, false, 2));
+				GetLine(FGTable, coefficient, 0.01m);
 				break;
 			case 4:
-				GetLine(DeltaTable, num2, new decimal(4, 0, 0, false, 2));
+				GetLine(DeltaTable, coefficient, 0.04m);
 				break;
 			}
 			labelKoef2.Text = "OK";
 			// Range index for the top petrol time at 0.8192 per range; 8.0 gives 9.
-			byte b2 = (byte)(MaxPetrolTime / 0.8192f);
-			if (b2 > 15)
+			byte topRange = (byte)(MaxPetrolTime / 0.8192f);
+			if (topRange > 15)
 			{
-				b2 = 15;
+				topRange = 15;
 			}
-			float num3 = MinPetrolTime * num2;
-			float num4 = MaxPetrolTime * HextoOne(akoefWork[b2]);
+			float lowEnd = MinPetrolTime * coefficient;
+			float highEnd = MaxPetrolTime * HextoOne(akoefWork[topRange]);
 			if (checkBoxRPM2.CheckState == CheckState.Checked && checkBoxFG.CheckState == CheckState.Unchecked)
 			{
 				HighRange /= 2f;
 			}
 			// "OK" stays unless the low end is below LowRange, or the high end exceeds HighRange
 			// while the low end is more than 15% above LowRange and the coefficient exceeds 1.15.
-			if (num3 < LowRange)
+			if (lowEnd < LowRange)
 			{
 				labelKoef2.Text = Languages[SelLang, 42];
 			}
-			else if (num4 > HighRange && num3 > LowRange * 1.15 && num2 > 1.15)
+			else if (highEnd > HighRange && lowEnd > LowRange * 1.15 && coefficient > 1.15)
 			{
 				labelKoef2.Text = Languages[SelLang, 43];
 			}
@@ -898,8 +875,8 @@ namespace LANLABEX
 			case 4:
 				labelKoef2.Text = Languages[SelLang, 143];
 				// Gives step 5 two substitutions on each side before it clamps.
-				Var25 = 2;
-				Var10 = 2;
+				Alg_RetryHigh = 2;
+				Alg_RetryLow = 2;
 				break;
 			case 5:
 				// With 20 left on Alg_Timeout the fuel is switched, and another 10 of Alg_Delay
@@ -927,37 +904,37 @@ namespace LANLABEX
 				{
 					// Scales the range coefficient by the ratio of petrol times; for example, 110
 					// / 100 × 1.30 = 1.43.
-					decimal num = InjBenzin;
-					num /= BenzinT_Old;
-					num *= (decimal)HextoOne(akoefWork[Benzin_CK]);
-					// While Var25 or Var10 is above zero, an out-of-range result is replaced by
-					// 1.4 or 1.1 and tried again. Once the counter reaches zero, the result is
-					// clamped to 2.5 or 1.0.
-					if (num > new decimal(25, 0, 0, false, 1))
+					decimal coefficient = InjBenzin;
+					coefficient /= BenzinT_Old;
+					coefficient *= (decimal)HextoOne(akoefWork[Benzin_CK]);
+					// While Alg_RetryHigh or Alg_RetryLow is above zero, an out-of-range result is
+					// replaced by 1.4 or 1.1 and tried again. Once the counter reaches zero, the
+					// result is clamped to 2.5 or 1.0.
+					if (coefficient > 2.5m)
 					{
-						if (Var25 == 0)
+						if (Alg_RetryHigh == 0)
 						{
-							num = new decimal(25, 0, 0, false, 1);
+							coefficient = 2.5m;
 						}
 						else
 						{
-							Var25--;
-							num = new decimal(14, 0, 0, false, 1);
+							Alg_RetryHigh--;
+							coefficient = 1.4m;
 						}
 					}
-					if (num < new decimal(1))
+					if (coefficient < 1m)
 					{
-						if (Var10 == 0)
+						if (Alg_RetryLow == 0)
 						{
-							num = new decimal(1);
+							coefficient = 1m;
 						}
 						else
 						{
-							Var10--;
-							num = new decimal(11, 0, 0, false, 1);
+							Alg_RetryLow--;
+							coefficient = 1.1m;
 						}
 					}
-					akoefWork[Benzin_CK] = OnetoHex(num);
+					akoefWork[Benzin_CK] = OnetoHex(coefficient);
 				}
 				// Copies the result into both neighbouring ranges, where they exist, so three
 				// adjacent ranges leave this step equal.
