@@ -21,39 +21,33 @@ public void TX_ISR(byte[] WorkBuf)
         byte j = 0;
         // 85 (0x55) marks the start of a frame. Every 85 inside the body or checksum is therefore
         // sent twice, so the receiver can tell a data byte from a new frame.
-        TxBuf[0]=(85);
-        i = 0;
+        TxBuf[0] = 85;
         // i is a byte, so WorkBuf[1] must stay at or below 253, or the loop never ends.
-        while (i < WorkBuf[1] + (2))
+        while (i < WorkBuf[1] + 2)
         {
-            if (WorkBuf[i] == (85))
+            if (WorkBuf[i] == 85)
             {
                 // Doubling the 85 shifts every later byte one place right. j counts the inserted
                 // copies so each output index stays (i + 1) + j.
-                TxBuf[(i + 1) + (j)] = (85);
-                j = (byte)(j + 1);
+                TxBuf[i + 1 + j] = 85;
+                j++;
             }
-            TxBuf[(i + 1) + (j)] = (WorkBuf[i]);
-            {
-                // The checksum runs over the unescaped bytes, with byte wraparound, before any
-                // doubling.
-                CS = (byte)(CS + (WorkBuf[i]));
-            }
+            TxBuf[i + 1 + j] = WorkBuf[i];
+            // The checksum runs over the unescaped bytes, with byte wraparound, before any
+            // doubling.
+            CS = (byte)(CS + WorkBuf[i]);
             i++;
         }
-        {
-            // The sent checksum is 255 minus the byte sum. Example: bytes 9, 2, 7, 1 sum to 19, so
-            // 236 is sent.
-            CS = (byte)(255 - (CS));
-        }
-        CS = (byte)(CS);
-        TxBuf[(i + 1) + (j)] = (CS);
+        // The sent checksum is 255 minus the byte sum. Example: bytes 9, 2, 7, 1 sum to 19, so
+        // 236 is sent.
+        CS = (byte)(255 - CS);
+        TxBuf[i + 1 + j] = CS;
         // The checksum is escaped like the body, because a lone 85 here would look like a frame
         // start.
-        if (CS == (85))
+        if (CS == 85)
         {
-            j = (byte)(j + 1);
-            TxBuf[(i + 1) + (j)] = (CS);
+            j++;
+            TxBuf[i + 1 + j] = CS;
         }
         // Bytes sent are the start byte, i frame bytes, the checksum, and j doubled bytes, so the
         // count is i + 2 + j.
@@ -142,10 +136,10 @@ private void SendPressPr()
 
 private void DispPressPr()
 {
-    string STempVar;
+    string text;
     // The label shows SwitchoverPress scaled so that 255 equals PressureConst bar.
-    STempVar = Convert.ToString(((float)SwitchoverPress) * ((float)PressureConst) / 255);
-    len = STempVar.Length;
+    text = Convert.ToString(((float)SwitchoverPress) * ((float)PressureConst) / 255);
+    len = text.Length;
     // The text is cut to 4 characters and padded to two decimals. "1" becomes "1.00" and "1.5"
     // becomes "1.50". A 2-character result such as "10" is shown unpadded.
     if (len > 4)
@@ -154,15 +148,15 @@ private void DispPressPr()
     }
     if (len == 1)
     {
-        STempVar = STempVar + (".00");
+        text = text + (".00");
         len = 4;
     }
     if (len == 3)
     {
-        STempVar = STempVar + ("0");
+        text = text + ("0");
         len = 4;
     }
-    labelPressPr.Text = STempVar.Substring(0, len) + " bar";
+    labelPressPr.Text = text.Substring(0, len) + " bar";
     trackBarPressSwitch.Value = (SwitchoverPress);
     Timer_PressPr = 10; //Прошло 10 секунд с последнего нажатия кнопки, отсылка в блок
 }
@@ -444,8 +438,8 @@ private void comboBoxPower_SelectedIndexChanged(object sender, EventArgs e)
 {
     // The index maps to a power figure. The combo box must hold exactly 7 items, or the lookup
     // goes out of range.
-    short[] pArr = {60, 80, 120, 180, 220, 280, 330};
-    PowerHP = pArr[comboBoxPower.SelectedIndex];
+    short[] powers = {60, 80, 120, 180, 220, 280, 330};
+    PowerHP = powers[comboBoxPower.SelectedIndex];
     FL_PowerSelect = true;
     if (!(FL_DontSend_HP))
     {
@@ -465,8 +459,8 @@ private void comboBoxPower_SelectedIndexChanged(object sender, EventArgs e)
 
 private void comboBoxCyl_SelectedIndexChanged(object sender, EventArgs e)
 {
-    byte[] cArr = {3, 4, 5, 6, 8};
-    BrCyl = cArr[comboBoxCyl.SelectedIndex];
+    byte[] cylinders = {3, 4, 5, 6, 8};
+    BrCyl = cylinders[comboBoxCyl.SelectedIndex];
     if (!(FL_DontSend_Cyl))
     {
         Cmd09[1] = (2);
@@ -501,10 +495,10 @@ private void comboBoxRail_SelectedIndexChanged(object sender, EventArgs e)
 {
     // Each rail choice sets both a start-pulse value and LowRange. Both tables must keep 8
     // entries, in the same order as the combo box items.
-    byte[] rArr = {74, 63, 59, 49, 59, 59, 59, 55};
-    trackBarStartPulse.Value = (rArr[comboBoxRail.SelectedIndex]);
-    float[] rArrf = {4.0f, 3.8f, 3.6f, 3.4f, 3.0f, 3.0f, 3.2f, 2.8f};
-    LowRange = rArrf[comboBoxRail.SelectedIndex];
+    byte[] startPulses = {74, 63, 59, 49, 59, 59, 59, 55};
+    trackBarStartPulse.Value = (startPulses[comboBoxRail.SelectedIndex]);
+    float[] lowRanges = {4.0f, 3.8f, 3.6f, 3.4f, 3.0f, 3.0f, 3.2f, 2.8f};
+    LowRange = lowRanges[comboBoxRail.SelectedIndex];
     if (!(FL_DontSend_Rail))
     {
         Cmd09[1] = (2);
@@ -609,21 +603,21 @@ else
 public void GetLine(float[] Table, float CalcKoef, decimal DownStep)
 {
     byte i = 0;
-    float tempF = 0;
+    float value;
     // Only the cells from Benzin_CK upward take the curve plus CalcKoef, clamped to the 1.0 to 2.5
     // range.
     while (i + Benzin_CK < 16)
     {
-        tempF = CalcKoef + Table[i];
-        if (tempF > 2.5f)
+        value = CalcKoef + Table[i];
+        if (value > 2.5f)
         {
-            tempF = 2.5f;
+            value = 2.5f;
         }
-        if (tempF < 1.0f)
+        if (value < 1.0f)
         {
-            tempF = 1.0f;
+            value = 1.0f;
         }
-        numericUpDownArr[i + Benzin_CK].Value = ((decimal)(float)(tempF));
+        numericUpDownArr[i + Benzin_CK].Value = (decimal)value;
         i++;
     }
     // Cells below Benzin_CK step down from the cell above by DownStep each, and never go under
@@ -637,7 +631,7 @@ public void GetLine(float[] Table, float CalcKoef, decimal DownStep)
             i--;
             if (numericUpDownArr[i + 1].Value - DownStep < 1.0M)
             {
-                numericUpDownArr[i].Value = (new decimal(1.0f));
+                numericUpDownArr[i].Value = 1.0M;
             }
             else
             {
@@ -651,14 +645,14 @@ public void Reload_NUD()
 {
     // Only Benzin_CK and its neighbours are refreshed, with bounds checked at both ends of the 0
     // to 15 range.
-    numericUpDownArr[Benzin_CK].Value = ((decimal)(float)HextoOne(akoefWork[Benzin_CK]));
+    numericUpDownArr[Benzin_CK].Value = (decimal)HextoOne(akoefWork[Benzin_CK]);
     if (Benzin_CK < 15)
     {
-        numericUpDownArr[Benzin_CK + 1].Value = ((decimal)(float)HextoOne(akoefWork[Benzin_CK + 1]));
+        numericUpDownArr[Benzin_CK + 1].Value = (decimal)HextoOne(akoefWork[Benzin_CK + 1]);
     }
     if (Benzin_CK > 0)
     {
-        numericUpDownArr[Benzin_CK - 1].Value = ((decimal)(float)HextoOne(akoefWork[Benzin_CK - 1]));
+        numericUpDownArr[Benzin_CK - 1].Value = (decimal)HextoOne(akoefWork[Benzin_CK - 1]);
     }
 }
 
@@ -705,7 +699,7 @@ public void EvHandChLB4()
     FL_MustCalcKoef = false;
     for (int j = 0; j <= 15; j++)
     {
-        numericUpDownArr[j].Value = ((decimal)(HextoOne(akoefArr[DrivingMode,j])));
+        numericUpDownArr[j].Value = (decimal)HextoOne(akoefArr[DrivingMode, j]);
     }
     FL_MustCalcKoef = true;
     FL_MustSendKoef = true;
@@ -756,7 +750,7 @@ public void EvHandChLB3()
     FL_MustCalcKoef = false;
     for (int i = 0; i <= 15; i++)
     {
-        numericUpDownArr[i].Value = ((decimal)(HextoOne(akoefArr[DrivingMode,i])));
+        numericUpDownArr[i].Value = (decimal)HextoOne(akoefArr[DrivingMode, i]);
     }
     FL_MustCalcKoef = true;
     FL_MustSendKoef = true;
@@ -801,7 +795,7 @@ private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         mt.ShowDialog();
         if (mt.returnB)
         {
-            float iTempF;
+            float coefficient;
             int j;
             switch (mt.modeI)
             {
@@ -816,33 +810,33 @@ private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
                 case 1: //Смещение
                     for (j = 0; j < cellCount; j++)
                     {
-                        iTempF = HextoOne(MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex]);
-                        iTempF = iTempF + ((float) mt.returnV/100f);
-                        if (iTempF < 1.0f)
+                        coefficient = HextoOne(MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex]);
+                        coefficient = coefficient + mt.returnV / 100f;
+                        if (coefficient < 1.0f)
                         {
-                            iTempF = 1.0f;
+                            coefficient = 1.0f;
                         }
-                        if (iTempF > 2.5f)
+                        if (coefficient > 2.5f)
                         {
-                            iTempF = 2.5f;
+                            coefficient = 2.5f;
                         }
-                        MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex] = OnetoHex((decimal)iTempF);
+                        MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex] = OnetoHex((decimal)coefficient);
                     }
                     break;
                 case 2: //% изменения
                     for (j = 0; j < cellCount; j++)
                     {
-                        iTempF = HextoOne(MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex]);
-                        iTempF = iTempF + (iTempF * (float) mt.returnV/100f);
-                        if (iTempF < 1.0f)
+                        coefficient = HextoOne(MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex]);
+                        coefficient = coefficient + coefficient * mt.returnV / 100f;
+                        if (coefficient < 1.0f)
                         {
-                            iTempF = 1.0f;
+                            coefficient = 1.0f;
                         }
-                        if (iTempF > 2.5f)
+                        if (coefficient > 2.5f)
                         {
-                            iTempF = 2.5f;
+                            coefficient = 2.5f;
                         }
-                        MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex] = OnetoHex((decimal)iTempF);
+                        MAPTable[dataGridView1.SelectedCells[j].RowIndex, dataGridView1.SelectedCells[j].ColumnIndex] = OnetoHex((decimal)coefficient);
                     }
                     break;
             }
@@ -1006,8 +1000,8 @@ private void buttonSaveHT_Click(object sender, EventArgs e)
 private void trackBarRPMGtoP_ValueChanged(object sender, EventArgs e)
 {
     // The slider is in hundreds of rpm. The maximum position means "off" and sends 255/255.
-    int iTempI = trackBarRPMGtoP.Value * 100;
-    int iTempI2;
+    int rpm = trackBarRPMGtoP.Value * 100;
+    int period;
     if (trackBarRPMGtoP.Value == trackBarRPMGtoP.Maximum)
     {
         labelRPMGtoP.Text = Languages[SelLang,95];
@@ -1022,15 +1016,15 @@ private void trackBarRPMGtoP_ValueChanged(object sender, EventArgs e)
     }
     else
     {
-        labelRPMGtoP.Text = Convert.ToString(iTempI);
+        labelRPMGtoP.Text = Convert.ToString(rpm);
             // The unit takes a period count of 2343750 / rpm, sent high byte first. Example: 3000
             // rpm gives 781, sent as 3 and 13. The slider minimum keeps rpm above zero, which
             // keeps this division safe.
-            iTempI2 = 2343750 / iTempI;
+            period = 2343750 / rpm;
         if ((Cmd1D[2] != 0) || (Cmd1D[3] != 0))
         {
-            Cmd1D[2] = ((byte) (iTempI2 / 256));
-            Cmd1D[3] = ((byte) iTempI2);
+            Cmd1D[2] = ((byte) (period / 256));
+            Cmd1D[3] = ((byte) period);
 
             TX_ISR(Cmd1D);
         }
@@ -1055,8 +1049,8 @@ private void buttonRPMGtoPP_Click(object sender, EventArgs e)
 
 private void trackBarRPMGtoPIdle_ValueChanged(object sender, EventArgs e)
 {
-    int iTempI = trackBarRPMGtoPIdle.Value * 100;
-    int iTempI2;
+    int rpm = trackBarRPMGtoPIdle.Value * 100;
+    int period;
     if (trackBarRPMGtoPIdle.Value == trackBarRPMGtoPIdle.Maximum)
     {
         labelRPMGtoPIdle.Text = Languages[SelLang,95];
@@ -1069,13 +1063,13 @@ private void trackBarRPMGtoPIdle_ValueChanged(object sender, EventArgs e)
     }
     else
     {
-        labelRPMGtoPIdle.Text = Convert.ToString(iTempI);
+        labelRPMGtoPIdle.Text = Convert.ToString(rpm);
         // Same encoding as above. Example: 800 rpm gives 2929, sent as 11 and 113.
-        iTempI2 = 2343750 / iTempI;
+        period = 2343750 / rpm;
         if ((Cmd30[2] != 0) || (Cmd30[3] != 0))
         {
-            Cmd30[2] = ((byte) (iTempI2 / 256));
-            Cmd30[3] = ((byte) iTempI2); 
+            Cmd30[2] = ((byte) (period / 256));
+            Cmd30[3] = ((byte) period); 
             TX_ISR(Cmd30);
         }
     }
