@@ -13,7 +13,7 @@ namespace LANLABEX
             ValTemp = trackBarRPMPtoG.Value * 100;
             if (trackBarRPMPtoG.Value == trackBarRPMPtoG.Maximum)
             {
-                labelRPMPtoG.Text = Languages[(int)SelLang, 95];
+                labelRPMPtoG.Text = Languages[SelLang, 95];
                 // Nothing is sent while both bytes of Cmd24 are zero. The maximum position sends
                 // 0xFF 0xFF and shows the text from entry 95.
                 if ((Cmd24[2] != 0x00) || (Cmd24[3] != 0x00))
@@ -81,21 +81,21 @@ namespace LANLABEX
         // нсцхмемхе йюфдни ъвейх якюиепю "Nозрев" (Z-positions)
         public string MaketrackBartoString(int trackBarValue, byte indCmd22)
         {
-            string textBox;
+            string text;
             // Each step is 0.0196 V. For example, 100 gives 1.96 and 10 gives 0.196, which rounds
             // to 0.2.
-            textBox = Convert.ToString(Math.Round(trackBarValue * 0.02 * 98 / 100, 2));
-            int len = textBox.Length;
+            text = Convert.ToString(Math.Round(trackBarValue * 0.02 * 98 / 100, 2));
+            int len = text.Length;
             // This pads to two decimals: a length-3 result like "0,2" becomes "0,20", and a whole
             // number like "0" becomes "0,00".
-            if (len == 3) textBox = textBox + @"0";
-            if (len == 1) textBox = textBox + @",00";
+            if (len == 3) text = text + @"0";
+            if (len == 1) text = text + @",00";
             
             // The raw step value goes into byte indCmd22 of Cmd22. Sending is only scheduled
             // through TimerSensorLevel, not done here.
             Cmd22[indCmd22] = (byte)trackBarValue;
             TimerSensorLevel = 10;
-            return textBox + @"V";
+            return text + @"V";
 
         } // MaketrackBartoString
         // нсцхмемхе йюфдни ъвейх якюиепю "Nозрев" (Z-positions)
@@ -202,18 +202,18 @@ namespace LANLABEX
 
         private void trackBarMilSecPPH_ValueChanged(object sender, EventArgs e)
         {
-            string textBox;
+            string text;
             // Each step is 0.0512 ms. For example, 10 gives "0.512", cut to "0.51 ms", and 50
             // gives "2.56 ms". Three-character results get a trailing zero.
-            textBox = Convert.ToString(trackBarMilSecPPH.Value * 0.0512);
-            len = textBox.Length;
+            text = Convert.ToString(trackBarMilSecPPH.Value * 0.0512);
+            len = text.Length;
             if (len > 4) len = 4;
             if (len == 3)
             {
                 len = 4;
-                textBox = textBox + "0";
+                text = text + "0";
             }
-            labelMilSecPPH.Text = textBox.Substring(0, len) + " ms";
+            labelMilSecPPH.Text = text.Substring(0, len) + " ms";
             if (Cmd21[2] != 0xFF)
                 Timer_MilSecPPH = 10;
             
@@ -249,7 +249,7 @@ namespace LANLABEX
         {
             if (trackBarTimeCyl.Value == trackBarTimeCyl.Maximum)
             {
-                labelTimeCyl.Text = Languages[(int)SelLang, 95];
+                labelTimeCyl.Text = Languages[SelLang, 95];
                 // Nothing is sent while Cmd25[2] is zero. The maximum position sends 255.
                 if (Cmd25[2] != 0)
                 {
@@ -282,16 +282,16 @@ namespace LANLABEX
 
         private void trackBarStartPulse_ValueChanged(object sender, EventArgs e)
         {
-            string textBox;
-            textBox = Convert.ToString(trackBarStartPulse.Value * 0.0512);
-            len = textBox.Length;
+            string text;
+            text = Convert.ToString(trackBarStartPulse.Value * 0.0512);
+            len = text.Length;
             if (len > 4) len = 4;
             if (len == 3)
             {
                 len = 4;
-                textBox = textBox + "0";
+                text = text + "0";
             }
-            labelStartPulse.Text = textBox.Substring(0, len) + " ms";
+            labelStartPulse.Text = text.Substring(0, len) + " ms";
             if (Cmd26[2] != 0)
                 Timer_StartPulse = 10;
         }
@@ -312,15 +312,15 @@ namespace LANLABEX
 
         private void buttonCalibrate_Click(object sender, EventArgs e)
         {
-            float ValTemp;
+            float calibration;
             // Only results from 1 to 254 are sent. Otherwise Cmd27 and Multiplier keep their old
             // values.
-            ValTemp = ((2774 * MultiplierB) - 562275) / (MultiplierB * 2);
-            if (ValTemp <= 254)
+            calibration = ((2774 * MultiplierB) - 562275) / (MultiplierB * 2);
+            if (calibration <= 254)
             {
-                if (ValTemp >= 1)
+                if (calibration >= 1)
                 {
-                    Cmd27[2] = (byte)ValTemp;
+                    Cmd27[2] = (byte)calibration;
                     // Multiplier is derived from the byte just stored. At 127 it is exactly
                     // 0.0627450980..., and each step below 127 adds about 0.0000498.
                     Multiplier = ((127 - Cmd27[2]) * 0.0000497976968565203859321506M) + 0.0627450980392156862745098039M;
@@ -497,71 +497,60 @@ namespace LANLABEX
             TX_ISR(Cmd63);
             CounterOBDConnect = 3;
             TimeoutOBDConnect = 40;
-            labelOBD.Text = Languages[(int)SelLang, 135];
+            labelOBD.Text = Languages[SelLang, 135];
         }
         public void Start_OBD_CONNECT()
         {
             TX_ISR(Cmd63);
             CounterOBDConnect = 3;
             TimeoutOBDConnect = 40;
-            labelOBD.Text = Languages[(int)SelLang, 135];
+            labelOBD.Text = Languages[SelLang, 135];
         }
         
-        public string UStoStrPM100P(ushort Var1)
+        public string UStoStrPM100P(ushort value)
         {
             float ftemp;
-            string s;
             // Raw values are centred on 127.5. For example, 0 gives -100 %, 255 gives 100 % and
             // 128 gives 0 %.
-            ftemp = (float)((Var1 / 127.5) - 1) * 100;
+            ftemp = (float)((value / 127.5) - 1) * 100;
             ftemp = (float)Math.Round(ftemp);
-            s = Convert.ToString(ftemp) + @"  %";
-            return s;
+            return Convert.ToString(ftemp) + @"  %";
         }
-        public string UStoStr0to215GC(ushort Var1)
+        public string UStoStr0to215GC(ushort value)
         {
             // Raw values are offset by 40. For example, 0 gives -40 °C and 100 gives 60 °C.
-            int Vtemp = Var1 - 40;
-            string s = Convert.ToString(Vtemp) + @" °C";
-            return s;
+            return Convert.ToString(value - 40) + @" °C";
         }
-        public string UStoStr0to100P(ushort Var1)
+        public string UStoStr0to100P(ushort value)
         {
             float ftemp;
-            string s;
             // For example, 255 gives 100 % and 128 gives 50 %.
-            ftemp = (float)(Var1 / 255.0) * 100;
+            ftemp = (float)(value / 255.0) * 100;
             ftemp = (float)Math.Round(ftemp);
-            s = Convert.ToString(ftemp) + @"  %";
-            return s;
+            return Convert.ToString(ftemp) + @"  %";
         }
-        public string UStoStr0to255kPa(ushort Var1)
+        public string UStoStr0to255kPa(ushort value)
         {
-            string s = Convert.ToString(Var1) + @" kPa";
-            return s;
+            return Convert.ToString(value) + @" kPa";
         }
-        public string UStoStrPM64G(ushort Var1)
+        public string UStoStrPM64G(ushort value)
         {
             // Half a degree per count, offset by 64. For example, 0 gives -64° and 128 gives 0°.
-            int Vtemp = (Var1 / 2) - 64;
-            string s = Convert.ToString(Vtemp) + @"   °";
-            return s;
+            return Convert.ToString((value / 2) - 64) + @"   °";
         }
-        public string UStoStr0to1p275(ushort Var1)
+        public string UStoStr0to1p275(ushort value)
         {
             // Each count is 5 mV. For example, 255 gives 1.28 V after rounding.
-            double Vtemp = (Var1 * 0.005);
+            double Vtemp = (value * 0.005);
             Vtemp = Math.Round(Vtemp, 2);
-            string s = Convert.ToString(Vtemp) + @"  V";
-            return s;
+            return Convert.ToString(Vtemp) + @"  V";
         }
-        public string UStoStr0to8V(ushort Var1)
+        public string UStoStr0to8V(ushort value)
         {
             // The full 16-bit range maps to 0 to 8 V. For example, 32768 gives 4 V.
-            double Vtemp = (Var1 * 8f / 65535f);
+            double Vtemp = (value * 8f / 65535f);
             Vtemp = Math.Round(Vtemp, 2);
-            string s = Convert.ToString(Vtemp) + @"  V";
-            return s;
+            return Convert.ToString(Vtemp) + @"  V";
         }
 
         private void buttonCLRVariant_Click(object sender, EventArgs e)
@@ -613,12 +602,12 @@ namespace LANLABEX
                 labelArrOBD[i].Enabled = false;
                 buttonArrOBD[i].Enabled = false;
                 buttonArrOBD[i].BackColor = System.Drawing.SystemColors.Control;
-                buttonArrOBD[i].Text = Languages[(int)SelLang, 167];
+                buttonArrOBD[i].Text = Languages[SelLang, 167];
                 labelArrOBDVal[i].Text = "N/A";
             }
           
           
-            labelOBD.Text = Languages[(int)SelLang, 139];
+            labelOBD.Text = Languages[SelLang, 139];
             labelOBD.ForeColor = Color.Red;
             labelOBDVariant.Text = "-";
             // Clearing the mask here means a later restore uses whatever was saved in
@@ -642,7 +631,7 @@ namespace LANLABEX
         {
             for (byte i = 0; i < 10; i++)
             {
-                buttonArrOBD[i].Text = Languages[(int)SelLang, 167];
+                buttonArrOBD[i].Text = Languages[SelLang, 167];
                 labelArrOBDVal[i].Text = "N/A";
                 // Only buttons that were already coloured turn red. Buttons left in the default
                 // colour stay as they are.
@@ -677,7 +666,7 @@ namespace LANLABEX
         private void trackBarHtoS_ValueChanged(object sender, EventArgs e)
         {
             if (trackBarHtoS.Value == trackBarHtoS.Minimum)
-                labelHtoS.Text = Languages[(int)SelLang, 95];
+                labelHtoS.Text = Languages[SelLang, 95];
             else
                 labelHtoS.Text = Convert.ToString(trackBarHtoS.Value + " Hour");
 
@@ -705,7 +694,7 @@ namespace LANLABEX
         private void trackBarSelfCleaning_ValueChanged(object sender, EventArgs e)
         {
             if (trackBarSelfCleaning.Value == trackBarSelfCleaning.Minimum)
-                labelSelfCleaning.Text = Languages[(int)SelLang, 95];
+                labelSelfCleaning.Text = Languages[SelLang, 95];
             else
                 labelSelfCleaning.Text = Convert.ToString(trackBarSelfCleaning.Value + " Min.");
 
@@ -756,19 +745,19 @@ namespace LANLABEX
 
         private void trackBarMinGASTime_ValueChanged(object sender, EventArgs e)
         {
-            string textBox;
-            textBox = Convert.ToString(trackBarMinGASTime.Value * 0.0512);
-            len = textBox.Length;
+            string text;
+            text = Convert.ToString(trackBarMinGASTime.Value * 0.0512);
+            len = text.Length;
             if (len > 4) len = 4;
             if (len == 3)
             {
                 len = 4;
-                textBox = textBox + "0";
+                text = text + "0";
             }
-            labelMinGASTime.Text = textBox.Substring(0, len) + " ms";
+            labelMinGASTime.Text = text.Substring(0, len) + " ms";
             // The minimum position replaces the time with the text from entry 95 after formatting.
             if (trackBarMinGASTime.Value == trackBarMinGASTime.Minimum)
-                labelMinGASTime.Text = Languages[(int)SelLang, 95];
+                labelMinGASTime.Text = Languages[SelLang, 95];
             if (Cmd2E[2] != 0xFF)
                 Timer_MinGASTime = 10;
         }
@@ -788,7 +777,7 @@ namespace LANLABEX
         private void trackBarIgnGAS_ValueChanged(object sender, EventArgs e)
         {
             if (trackBarIgnGAS.Value == trackBarIgnGAS.Maximum)
-                labelIgnGAS.Text = Languages[(int)SelLang, 95];
+                labelIgnGAS.Text = Languages[SelLang, 95];
             else
                 labelIgnGAS.Text = Convert.ToString(trackBarIgnGAS.Value + "°C");
             
@@ -842,12 +831,12 @@ namespace LANLABEX
             if (Press_Type == 0)
             {
                 Press_Type = 1;
-                buttonPressType.Text = Languages[(int)SelLang, 179];
+                buttonPressType.Text = Languages[SelLang, 179];
             }
             else
             {
                 Press_Type = 0;
-                buttonPressType.Text = Languages[(int)SelLang, 178];
+                buttonPressType.Text = Languages[SelLang, 178];
             }
         }
     // калонйю йпеднб S 
@@ -860,17 +849,17 @@ namespace LANLABEX
             difv = (numericUpDownArr[0].Value - numericUpDownArr[5].Value) / 5;
             if (numericUpDownArr[0].Value < numericUpDownArr[5].Value)
             {
-                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (1 * difv * (decimal)1.3);
-                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (2 * difv * (decimal)1.4);
-                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (3 * difv * (decimal)1.3);
-                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (4 * difv * (decimal)1.15);
+                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (1 * difv * 1.3m);
+                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (2 * difv * 1.4m);
+                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (3 * difv * 1.3m);
+                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (4 * difv * 1.15m);
             }
             else
             {
-                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (1 * difv * (decimal)1.15);
-                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (2 * difv * (decimal)1.2);
-                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (3 * difv * (decimal)1.3);
-                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (4 * difv * (decimal)1.15);
+                numericUpDownArr[1].Value = numericUpDownArr[0].Value - (1 * difv * 1.15m);
+                numericUpDownArr[2].Value = numericUpDownArr[0].Value - (2 * difv * 1.2m);
+                numericUpDownArr[3].Value = numericUpDownArr[0].Value - (3 * difv * 1.3m);
+                numericUpDownArr[4].Value = numericUpDownArr[0].Value - (4 * difv * 1.15m);
             }
         }
 
@@ -883,15 +872,15 @@ namespace LANLABEX
             if (numericUpDownArr[5].Value < numericUpDownArr[10].Value)
             {
                 numericUpDownArr[6].Value = numericUpDownArr[5].Value - (1 * difv);
-                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (2 * difv * (decimal)0.9);
-                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (3 * difv * (decimal)0.9);
+                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (2 * difv * 0.9m);
+                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (3 * difv * 0.9m);
                 numericUpDownArr[9].Value = numericUpDownArr[5].Value - (4 * difv);
             }
             else
             {
                 numericUpDownArr[6].Value = numericUpDownArr[5].Value - (1 * difv);
-                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (2 * difv * (decimal)0.9);
-                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (3 * difv * (decimal)0.9);
+                numericUpDownArr[7].Value = numericUpDownArr[5].Value - (2 * difv * 0.9m);
+                numericUpDownArr[8].Value = numericUpDownArr[5].Value - (3 * difv * 0.9m);
                 numericUpDownArr[9].Value = numericUpDownArr[5].Value - (4 * difv);
             }
         }
@@ -903,17 +892,17 @@ namespace LANLABEX
             difv = (numericUpDownArr[15].Value - numericUpDownArr[10].Value) / 5;
             if (numericUpDownArr[15].Value < numericUpDownArr[10].Value)
             {
-                numericUpDownArr[14].Value = numericUpDownArr[15].Value - (1 * difv * (decimal)1.5);
-                numericUpDownArr[13].Value = numericUpDownArr[15].Value - (2 * difv * (decimal)1.4);
-                numericUpDownArr[12].Value = numericUpDownArr[15].Value - (3 * difv * (decimal)1.2);
-                numericUpDownArr[11].Value = numericUpDownArr[15].Value - (4 * difv * (decimal)1.1);
+                numericUpDownArr[14].Value = numericUpDownArr[15].Value - (1 * difv * 1.5m);
+                numericUpDownArr[13].Value = numericUpDownArr[15].Value - (2 * difv * 1.4m);
+                numericUpDownArr[12].Value = numericUpDownArr[15].Value - (3 * difv * 1.2m);
+                numericUpDownArr[11].Value = numericUpDownArr[15].Value - (4 * difv * 1.1m);
             }
             else
             {
-                numericUpDownArr[14].Value = numericUpDownArr[15].Value - (1 * difv * (decimal)1.2);
-                numericUpDownArr[13].Value = numericUpDownArr[15].Value - (2 * difv * (decimal)1.25);
-                numericUpDownArr[12].Value = numericUpDownArr[15].Value - (3 * difv * (decimal)1.2);
-                numericUpDownArr[11].Value = numericUpDownArr[15].Value - (4 * difv * (decimal)1.1);
+                numericUpDownArr[14].Value = numericUpDownArr[15].Value - (1 * difv * 1.2m);
+                numericUpDownArr[13].Value = numericUpDownArr[15].Value - (2 * difv * 1.25m);
+                numericUpDownArr[12].Value = numericUpDownArr[15].Value - (3 * difv * 1.2m);
+                numericUpDownArr[11].Value = numericUpDownArr[15].Value - (4 * difv * 1.1m);
             }
         }
 
