@@ -62,7 +62,7 @@ namespace LANLABEX
 
                 //Запускаем кольцевой обработчик буфера RX
 
-                for (; ReadPtr != WritePtr; aa++)
+                while (ReadPtr != WritePtr)
                 {
                     c = RecBufWork[ReadPtr];
                     ReadPtr++;
@@ -90,21 +90,22 @@ namespace LANLABEX
                         // partial frame is dropped and the checksum starts again from zero.
                         if (FL_FSYN == true)
                         {
-                            rrr = 1;
+                            Rx_State = 1;
                             CRCR = 0;
                             DataRdy = false;
                         }
                         FL_FSYN = false;
                     }
 
-                    // rrr is the parser state: 1 = command, 2 = length, 3 = payload, 4 = checksum.
-                    // Any other value discards bytes until the next sync. The state and CRCR live
-                    // in fields, so a frame split across two calls is finished on a later call.
-                    switch (rrr)
+                    // Rx_State is the parser state: 1 = command, 2 = length, 3 = payload,
+                    // 4 = checksum. Any other value discards bytes until the next sync. The state
+                    // and CRCR live in fields, so a frame split across two calls is finished on a
+                    // later call.
+                    switch (Rx_State)
                     {
                         case 1:
                             Rx_Cmd = c;
-                            rrr++;
+                            Rx_State++;
                             CRCR += c;
                             break;
 
@@ -114,27 +115,27 @@ namespace LANLABEX
                         case 2:
                             MSGLenght = c;
                             MSGLenght2 = c;
-                            rrr++;
+                            Rx_State++;
                             // An empty payload goes straight from the length byte to the checksum
                             // state.
-                            if (MSGLenght == 0) rrr++;
+                            if (MSGLenght == 0) Rx_State++;
                             CRCR += c;
-                            rrr2 = 0;
+                            Rx_Index = 0;
                             break;
 
                         // A payload longer than RecBufData is abandoned, and the parser then waits
                         // for the next sync byte.
                         case 3:
-                            if (rrr2 >= RecBufData.Length)
+                            if (Rx_Index >= RecBufData.Length)
                             {
-                                rrr = 0;
+                                Rx_State = 0;
                                 break;
                             }
-                            RecBufData[rrr2] = c;
+                            RecBufData[Rx_Index] = c;
                             CRCR += c;
-                            rrr2++;
+                            Rx_Index++;
                             MSGLenght--;
-                            if (MSGLenght == 0) rrr++;
+                            if (MSGLenght == 0) Rx_State++;
                             break;
                         case 4:
                             // The checksum is the one's complement of the 8-bit sum of the
@@ -143,7 +144,7 @@ namespace LANLABEX
                             // byte is 0x49. Sync bytes and the escape doubling never enter the
                             // sum. The frame ends here, and the parser idles until the next
                             // sync byte.
-                            rrr = 0;
+                            Rx_State = 0;
                             CRCR = (byte)(~CRCR);
 
                             if (CRCR == c)
@@ -207,7 +208,7 @@ namespace LANLABEX
                                     case 0x84:
 
                                         Cnt_Comm = 0;
-                                        br1++;                      // blink phase: bit 2 flips every four frames
+                                        Blink_Cnt++;                // blink phase: bit 2 flips every four frames
                                         // Bytes 0–1 are the petrol injection count and bytes 7–8
                                         // the gas one, both high byte first. Byte 4 is lambda,
                                         // bytes 2–3 the rpm period and byte 6 the status bits.
@@ -277,7 +278,7 @@ namespace LANLABEX
                                         {
                                             LXn = 0;
                                             LXo = 0;
-                                            pictureBoxLambda.Image = (Image)global::LANLABEX.Properties.Resources.Lambda;
+                                            pictureBoxLambda.Image = Resources.Lambda;
                                         }
                                         LYn = Lambda;
                                         // A y of 0 becomes 1 so that Height - LYn stays inside the
@@ -316,7 +317,7 @@ namespace LANLABEX
                                             // Assigning the dial image again clears the previous
                                             // needle before the new one is drawn.
                                             Image oldRPM = pictureBoxRPM.Image;
-                                            pictureBoxRPM.Image = (Image)global::LANLABEX.Properties.Resources.RPM;
+                                            pictureBoxRPM.Image = Resources.RPM;
                                             oldRPM.Dispose();
 
                                             g = Graphics.FromImage(pictureBoxRPM.Image);
@@ -390,8 +391,8 @@ namespace LANLABEX
 
                                         // Byte 6 bits 0–1 both clear means running on petrol. Bit
                                         // 1 set means running on gas. Bit 0 alone shows petrol,
-                                        // with the gas icon only when br1 bit 2 is set. Bit 2 is
-                                        // the low-pressure flag.
+                                        // with the gas icon only when Blink_Cnt bit 2 is set. Bit
+                                        // 2 is the low-pressure flag.
                                         if ((RecBufData[6] & 3) == 0)       //Feeding type
                                         {
                                             labelCurrFuel.Text = Languages[SelLang, 11];
@@ -410,7 +411,7 @@ namespace LANLABEX
                                                 labelCurrFuel.Text = Languages[SelLang, 11];
                                                 labelCurrFuel.ForeColor = Color.Red;
                                                 pictureBoxBENZIN.Visible = true;
-                                                if ((br1 & 4) == 0)                              //Если нет ГБО
+                                                if ((Blink_Cnt & 4) == 0)                              //Если нет ГБО
                                                 {
                                                     pictureBoxLPG.Visible = false;
                                                 }
@@ -617,12 +618,12 @@ namespace LANLABEX
                                             // past the eighth always show red.
                                             if ((RecBufData[13] & (1 << i1)) == 0)
                                             {
-                                                pictureBoxArrInj[i1].Image = (Image)global::LANLABEX.Properties.Resources.Red_On;
+                                                pictureBoxArrInj[i1].Image = Resources.Red_On;
                                                 buttonArrInj2[i1].BackColor = System.Drawing.Color.Red;
                                             }
                                             else
                                             {
-                                                pictureBoxArrInj[i1].Image = (Image)global::LANLABEX.Properties.Resources.Green_On;
+                                                pictureBoxArrInj[i1].Image = Resources.Green_On;
                                                 buttonArrInj2[i1].BackColor = System.Drawing.Color.Green;
                                             }
                                         }
@@ -636,11 +637,11 @@ namespace LANLABEX
                                         {
                                             if (RecBufData[14] == 0)
                                             {
-                                                pictureBoxVLPG.Image = (Image)global::LANLABEX.Properties.Resources.Red_On;
+                                                pictureBoxVLPG.Image = Resources.Red_On;
                                             }
                                             else
                                             {
-                                                pictureBoxVLPG.Image = (Image)global::LANLABEX.Properties.Resources.Green_On;
+                                                pictureBoxVLPG.Image = Resources.Green_On;
                                             }
                                         }
                                         ST2Cyl_Old = RecBufData[14];
@@ -736,8 +737,8 @@ namespace LANLABEX
                                         {
                                             // The low three bits give how many of the four level
                                             // LEDs are lit. 0 turns all off, 1 lights the first
-                                            // LED only when br1 bit 2 is set, and 2..5 light one
-                                            // to four LEDs. Values 6 and 7 leave the images as
+                                            // LED only when Blink_Cnt bit 2 is set, and 2..5 light
+                                            // one to four LEDs. Values 6 and 7 leave the images as
                                             // they were.
                                             byte levelLeds = (byte)(RecBufData[18] & 7);      //GAS
                                             switch (levelLeds)
@@ -745,83 +746,83 @@ namespace LANLABEX
                                                 //GAS
                                                 case 0:
                                                     //Off Led
-                                                    pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                    pictureBoxOneFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_Off;
                                                     break;
 
 
                                                 case 1:
 
-                                                    if ((br1 & 4) == 0)
+                                                    if ((Blink_Cnt & 4) == 0)
                                                     {
-                                                        pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                        pictureBoxOneFour.Image = Resources.Yellow_Off;
                                                     }
                                                     else
                                                     {
-                                                        pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
+                                                        pictureBoxOneFour.Image = Resources.Yellow_On;
                                                     }
 
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_Off;
                                                     break;
                                                 case 2:
-                                                    pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                    pictureBoxOneFour.Image = Resources.Yellow_On;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_Off;
                                                     break;
                                                 case 3:
-                                                    pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                    pictureBoxOneFour.Image = Resources.Yellow_On;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_On;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_Off;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_Off;
                                                     break;
                                                 case 4:
-                                                    pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_Off;
+                                                    pictureBoxOneFour.Image = Resources.Yellow_On;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_On;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_On;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_Off;
                                                     break;
                                                 case 5:
-                                                    pictureBoxOneFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxTwoFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxThreeFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
-                                                    pictureBoxFourFour.Image = (Image)global::LANLABEX.Properties.Resources.Yellow_On;
+                                                    pictureBoxOneFour.Image = Resources.Yellow_On;
+                                                    pictureBoxTwoFour.Image = Resources.Yellow_On;
+                                                    pictureBoxThreeFour.Image = Resources.Yellow_On;
+                                                    pictureBoxFourFour.Image = Resources.Yellow_On;
                                                     break;
 
                                             }
                                             // The top two bits drive the gas and petrol lamps.
                                             // Pattern 3 lights petrol, and lights gas only when
-                                            // br1 bit 2 is set.
+                                            // Blink_Cnt bit 2 is set.
                                             levelLeds = (byte)(RecBufData[18] >> 6);
                                             switch (levelLeds)
                                             {
                                                 case 0:
-                                                    pictureBoxGASLevel.Image = (Image)global::LANLABEX.Properties.Resources.Green_Off;
-                                                    pictureBoxBENZINLevel.Image = (Image)global::LANLABEX.Properties.Resources.Red_On;
+                                                    pictureBoxGASLevel.Image = Resources.Green_Off;
+                                                    pictureBoxBENZINLevel.Image = Resources.Red_On;
                                                     break;
                                                 case 1:
-                                                    pictureBoxGASLevel.Image = (Image)global::LANLABEX.Properties.Resources.Green_On;
-                                                    pictureBoxBENZINLevel.Image = (Image)global::LANLABEX.Properties.Resources.Red_Off;
+                                                    pictureBoxGASLevel.Image = Resources.Green_On;
+                                                    pictureBoxBENZINLevel.Image = Resources.Red_Off;
                                                     break;
                                                 case 2:
-                                                    pictureBoxGASLevel.Image = (Image)global::LANLABEX.Properties.Resources.Green_On;
-                                                    pictureBoxBENZINLevel.Image = (Image)global::LANLABEX.Properties.Resources.Red_On;
+                                                    pictureBoxGASLevel.Image = Resources.Green_On;
+                                                    pictureBoxBENZINLevel.Image = Resources.Red_On;
                                                     break;
                                                 case 3:
 
-                                                    if ((br1 & 4) == 0)
+                                                    if ((Blink_Cnt & 4) == 0)
                                                     {
-                                                        pictureBoxGASLevel.Image = (Image)global::LANLABEX.Properties.Resources.Green_Off;
+                                                        pictureBoxGASLevel.Image = Resources.Green_Off;
                                                     }
                                                     else
                                                     {
-                                                        pictureBoxGASLevel.Image = (Image)global::LANLABEX.Properties.Resources.Green_On;
+                                                        pictureBoxGASLevel.Image = Resources.Green_On;
                                                     }
-                                                    pictureBoxBENZINLevel.Image = (Image)global::LANLABEX.Properties.Resources.Red_On;
+                                                    pictureBoxBENZINLevel.Image = Resources.Red_On;
                                                     break;
                                             }
                                         }
@@ -1012,7 +1013,7 @@ namespace LANLABEX
                                                 // inverted, so 191 shows as 64 and 0 as 255.
                                                 if (RecBufData[i1 + 1] > 191) RecBufData[i1 + 1] = 191;
                                                 akoefWork[i1] = RecBufData[i1 + 1];
-                                                numericUpDownArr[i1].Value = (decimal)(float)HextoOne(akoefWork[i1]);
+                                                numericUpDownArr[i1].Value = (decimal)HextoOne(akoefWork[i1]);
                                                 if (i1 == 0)
                                                 {
                                                     vScrollBar1.Value = (byte)(255 - akoefWork[0]);
@@ -1256,7 +1257,7 @@ namespace LANLABEX
                                             // after the last row.
                                             for (int i1 = 0; i1 < 16; i1++)
                                             {
-                                                MAPTable[i1, (byte)RecBufData[0]] = RecBufData[i1 + 1];
+                                                MAPTable[i1, RecBufData[0]] = RecBufData[i1 + 1];
                                             }
 
                                             if (RecBufData[0] < 11)
@@ -1469,7 +1470,7 @@ namespace LANLABEX
                                         // The byte is seconds, capped at 200 and shown in steps of
                                         // 10. Cmd20 gets the value back as a multiple of 10.
                                         // Example: 155 shows 15 sec and is stored as 150.
-                                        trackBarSecPPH.Value = (Int32)RecBufData[0] / 10;
+                                        trackBarSecPPH.Value = RecBufData[0] / 10;
                                         labelSecPPH.Text = System.Convert.ToString(trackBarSecPPH.Value) + " sec";
 
                                         Cmd20[2] = (byte)(trackBarSecPPH.Value * 10);
@@ -1694,7 +1695,7 @@ namespace LANLABEX
                                         if (RecBufData[0] > 250) RecBufData[0] = 250;
                                         trackBarOverlap.Value = RecBufData[0];
                                         // Each step is 0.01 s, so 250 shows 2.50 Sec.
-                                        labelOverlap.Text = System.Convert.ToString(Math.Round(trackBarOverlap.Value * (decimal)0.01, 2)) + " Sec";
+                                        labelOverlap.Text = System.Convert.ToString(Math.Round(trackBarOverlap.Value * 0.01m, 2)) + " Sec";
 
                                         Cmd28[2] = (byte)trackBarOverlap.Value;
                                         break;
@@ -1707,7 +1708,7 @@ namespace LANLABEX
                                         // The value is clamped to 3..37, and the percent is value
                                         // × 100 / 63, rounded. Example: 37 shows 59 % and 3 shows
                                         // 5 %.
-                                        labelPWM.Text = System.Convert.ToString(Math.Round(trackBarPWM.Value * 100 / (decimal)63)) + " %";
+                                        labelPWM.Text = System.Convert.ToString(Math.Round(trackBarPWM.Value * 100 / 63m)) + " %";
 
                                         Cmd29[2] = (byte)trackBarPWM.Value;
                                         break;
@@ -1720,7 +1721,6 @@ namespace LANLABEX
                                         // counters and one 32-bit cycle counter. Example: bytes
                                         // 0x10 0x27 0x00 give 10000 minutes, shown as "166 h  40
                                         // min".
-                                        ui32 = 0;
                                         ui32 = RecBufData[0];
                                         ui32 = (ui32 | ((UInt32)RecBufData[1] << 8));
                                         ui32 = (ui32 | ((UInt32)RecBufData[2] << 16));
@@ -2004,8 +2004,7 @@ namespace LANLABEX
                                         // compared, and Cmd74 is sent whether it matched or not.
                                         if ((CurPtrV + 63) >= EndPtr)
                                         {
-                                            bool flag = CompareArr();
-                                            if (flag)
+                                            if (CompareArr())
                                             {
                                                 labelUpdate.Text = Languages[SelLang, 127];            //"Verify - OK";
                                             }
@@ -2522,7 +2521,7 @@ namespace LANLABEX
                         // Bytes that arrive outside a frame land here and keep the parser idle
                         // until the next sync byte.
                         default:
-                            rrr = 0;
+                            Rx_State = 0;
                             break;
 
                     }
