@@ -815,8 +815,8 @@ namespace LANLABEX
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-           // Switching to main tab 3 while the error sub-tab is open keeps the read state.
-           if ((tabControl1.SelectedIndex == 3) && (tabControlDiagnostics.SelectedTab == tabPageDiag3)) return;
+           // Switching to the diagnostics tab while the error sub-tab is open keeps the read state.
+           if ((tabControl1.SelectedTab == tabPage4) && (tabControlDiagnostics.SelectedTab == tabPageDiag3)) return;
             if (FL_OBD_READ_ERS)    
             {
                 OBD_AV_SET_Mask = OBD_AV_SET_Mask_Old;

@@ -647,10 +647,11 @@ namespace LANLABEX
                                         ST2Cyl_Old = RecBufData[14];
 
 
-                                        // Firing-pattern sampling runs only while tab 3 is shown.
-                                        // A changed byte 16 is sampled at once, and an unchanged
-                                        // one every fourth frame, since Equ_Cnt cycles 1, 2, 3, 0.
-                                        if (tabControl1.SelectedIndex == 3)
+                                        // Firing-pattern sampling runs only while the diagnostics
+                                        // tab is shown. A changed byte 16 is sampled at once, and
+                                        // an unchanged one every fourth frame, since Equ_Cnt
+                                        // cycles 1, 2, 3, 0.
+                                        if (tabControl1.SelectedTab == tabPage4)
                                         {
                                             if (Cyl_Old == RecBufData[16])
                                             {
