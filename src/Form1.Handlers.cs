@@ -518,85 +518,86 @@ private void buttonDefault_Click(object sender, EventArgs e)
     DialogResult dr=MessageBox.Show(Languages[SelLang,41],Languages[SelLang,9],MessageBoxButtons.YesNo,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly,false);
     if(dr == DialogResult.Yes)
     {
-// Default values are sent in order: the coefficient curve (all 51), the delays, the pressure, the
-// temperature, and sensor 2. The unit version decides the pressure default and whether the later
-// commands exist at all.
-Cmd09[3] = (1);
-for(int i = 0;i<=15;i++)
-{
-Cmd09[i+(4)] = (51);
-}
-TX_ISR(Cmd09);
-Dcold = (5);
-Dwarm = (2);
-SendDcoldDwarm();
-if(SWVers < 112)
-{
-    SwitchoverPress = (60);
-}
-else
-{
-    SwitchoverPress = (40);
-}
-SendPressPr();
-SwitchoverTemp = (40);
-SendTempPr();
-Cmd10[2] = (2);
-TX_ISR(Cmd10);
-// Cmd09 is briefly turned into a 5-byte message and must be restored to 18 / 31 right after.
-Cmd09[1] = (5);
-Cmd09[2] = (7);
-Cmd09[3] = (0);
-Cmd09[4] = (0);
-Cmd09[5] = (255);
-Cmd09[6] = (255);
-TX_ISR(Cmd09);
-Cmd09[1] = (18);
-Cmd09[2] = (31);
-Cmd28[2] = (0);
-TX_ISR(Cmd28);
-Cmd29[2] = (24);
-TX_ISR(Cmd29);
-// Units at version 64 or below get none of the map or RPM commands, and FL_Connected is cleared
-// for them.
-if(SWVers > 64)
-{
-    Cmd1C[2] = (1);
-    TX_ISR(Cmd1C);
-    Cmd1D[2] = (255);
-    Cmd1D[3] = (255);
-    TX_ISR(Cmd1D);
-    Cmd30[2] = (255);
-    Cmd30[3] = (255);
-    TX_ISR(Cmd30);
-    Cmd31[2] = (3);
-    TX_ISR(Cmd31);
-    Cmd32[2] = (1);
-    TX_ISR(Cmd32);
-    Cmd17[2] = (0);
-    TX_ISR(Cmd17);
-    Cmd1B[2] = (1);
-    TX_ISR(Cmd1B);
-    for(int i = 0;i <= 15;i++)
-    {
-        for(int j = 0;j <= 11;j++)
+        // Default values are sent in order: the coefficient curve (all 51), the delays, the
+        // pressure, the temperature, and sensor 2. The unit version decides the pressure default
+        // and whether the later commands exist at all.
+        Cmd09[3] = (1);
+        for(int i = 0;i<=15;i++)
         {
-            MAPTable[i,j] = (51);
+            Cmd09[i+(4)] = (51);
         }
-    }
-    FL_Set_Def = true;
+        TX_ISR(Cmd09);
+        Dcold = (5);
+        Dwarm = (2);
+        SendDcoldDwarm();
+        if(SWVers < 112)
+        {
+            SwitchoverPress = (60);
+        }
+        else
+        {
+            SwitchoverPress = (40);
+        }
+        SendPressPr();
+        SwitchoverTemp = (40);
+        SendTempPr();
+        Cmd10[2] = (2);
+        TX_ISR(Cmd10);
+        // Cmd09 is briefly turned into a 5-byte message and must be restored to 18 / 31 right
+        // after.
+        Cmd09[1] = (5);
+        Cmd09[2] = (7);
+        Cmd09[3] = (0);
+        Cmd09[4] = (0);
+        Cmd09[5] = (255);
+        Cmd09[6] = (255);
+        TX_ISR(Cmd09);
+        Cmd09[1] = (18);
+        Cmd09[2] = (31);
+        Cmd28[2] = (0);
+        TX_ISR(Cmd28);
+        Cmd29[2] = (24);
+        TX_ISR(Cmd29);
+        // Units at version 64 or below get none of the map or RPM commands, and FL_Connected is
+        // cleared for them.
+        if(SWVers > 64)
+        {
+            Cmd1C[2] = (1);
+            TX_ISR(Cmd1C);
+            Cmd1D[2] = (255);
+            Cmd1D[3] = (255);
+            TX_ISR(Cmd1D);
+            Cmd30[2] = (255);
+            Cmd30[3] = (255);
+            TX_ISR(Cmd30);
+            Cmd31[2] = (3);
+            TX_ISR(Cmd31);
+            Cmd32[2] = (1);
+            TX_ISR(Cmd32);
+            Cmd17[2] = (0);
+            TX_ISR(Cmd17);
+            Cmd1B[2] = (1);
+            TX_ISR(Cmd1B);
+            for(int i = 0;i <= 15;i++)
+            {
+                for(int j = 0;j <= 11;j++)
+                {
+                    MAPTable[i,j] = (51);
+                }
+            }
+            FL_Set_Def = true;
 
-Cmd1A[2] = (0);
-for(int i = 0;i <= 15;i++)
-{
-    Cmd1A[i+(3)] = (MAPTable[i,0]);
-}
-TX_ISR(Cmd1A);
-}
-else
-{
-    FL_Connected = false;
-}
+            Cmd1A[2] = (0);
+            for(int i = 0;i <= 15;i++)
+            {
+                Cmd1A[i+(3)] = (MAPTable[i,0]);
+            }
+            TX_ISR(Cmd1A);
+        }
+        else
+        {
+            FL_Connected = false;
+        }
     }
 }
 
