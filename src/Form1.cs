@@ -286,7 +286,7 @@ namespace LANLABEX
                                         if (LYn == 0) LYn = 1;
                                         Graphics g = Graphics.FromImage(pictureBoxLambda.Image);
 
-                                        g.DrawLine(pen4, LXo, pictureBoxLambda.Image.Height - LYo, LXn, pictureBoxLambda.Image.Height - LYn);
+                                        g.DrawLine(penLambda, LXo, pictureBoxLambda.Image.Height - LYo, LXn, pictureBoxLambda.Image.Height - LYn);
                                         g.Dispose();
 
                                         LXo = LXn;
@@ -321,7 +321,7 @@ namespace LANLABEX
                                             oldRPM.Dispose();
 
                                             g = Graphics.FromImage(pictureBoxRPM.Image);
-                                            g.DrawLine(pen3, X1, Y1, pictureBoxRPM.Image.Width / 2, pictureBoxRPM.Image.Height / 2);
+                                            g.DrawLine(penNeedle, X1, Y1, pictureBoxRPM.Image.Width / 2, pictureBoxRPM.Image.Height / 2);
                                             g.Dispose();
                                             pictureBoxRPM.Refresh();
 
